@@ -1,0 +1,65 @@
+using System;
+
+namespace ExtensionMethods
+{
+    [ExtensionMethodsMarker]
+    public class ExtensionMethods
+    {
+        /// <summary>
+        /// A point is inside when both coordinates fall between Position and the far edges, RightX
+        /// and RightY, as Between decides.
+        /// </summary>
+        public static bool IsIn(VectorPrimitives.TBox self, Structures.TPoint point_)
+        {
+            return PABCSystem_implementation______.PABCSystem_implementation______.Between(point_.X, self.Position.X, self.RightX) &&
+                   PABCSystem_implementation______.PABCSystem_implementation______.Between(point_.Y, self.Position.Y, self.RightY);
+        }
+
+        /// <summary>
+        /// Corners are built from Position as the top left and RightX/RightY as the far edges.
+        /// </summary>
+        public static Structures.TPoint TopRight(VectorPrimitives.TBox self)
+        {
+            return new Structures.TPoint(self.RightX, self.Position.Y);
+        }
+
+        public static Structures.TPoint BottomRight(VectorPrimitives.TBox self)
+        {
+            return new Structures.TPoint(self.RightX, self.RightY);
+        }
+
+        public static Structures.TPoint BottomLeft(VectorPrimitives.TBox self)
+        {
+            return new Structures.TPoint(self.Position.X, self.RightY);
+        }
+
+        public static bool IntersectsWith(VectorPrimitives.TBox self, VectorPrimitives.TBox target)
+        {
+            // This is true when any corner of either box lies in the other. Checking both
+            // directions covers one box wholly containing the other.
+            return IsIn(target, self.Position) || IsIn(target, TopRight(self)) || IsIn(target, BottomRight(self)) || IsIn(target, BottomLeft(self)) ||
+                   IsIn(self, target.Position) || IsIn(self, TopRight(target)) || IsIn(self, BottomRight(target)) || IsIn(self, BottomLeft(target));
+        }
+
+        public static void Swap(VectorPrimitives.TBox self, VectorPrimitives.TOrigin target)
+        {
+            var temp = Tuple.Create(target.Position.X, target.Position.Y, self.Position.X, self.Position.Y);
+            Structures.TPoint selfX = self.Position;
+            selfX.X = temp.Item1;
+            Structures.TPoint selfY = self.Position;
+            selfY.Y = temp.Item2;
+            Structures.TPoint targetX = target.Position;
+            targetX.X = temp.Item3;
+            Structures.TPoint targetY = target.Position;
+            targetY.Y = temp.Item4;
+        }
+
+        static ExtensionMethods()
+        {
+        }
+    }
+
+    public class ExtensionMethodsMarkerAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,98 @@
+using System;
+
+namespace VectorPrimitives
+{
+	using Core;
+	using Structures;
+	using Graphics;
+	using Main;
+	
+	/// <summary>
+	/// Polygon whose vertices are percentages of the shape's bounds, so it scales when the size
+	/// changes.
+	/// </summary>
+	public class TPolygon : TFillable, ICloneableAs<TPolygon>, ICloneable
+	{
+		#region объявления
+		
+		public void InitializePolygon()
+		{
+		}
+		
+		
+		#endregion
+		
+		
+		internal Structures.TRelativePoint[] _points;
+		internal Structures.TRelativePoint[] _initialPoints;
+		
+		public Structures.TRelativePoint[] Points
+		{
+			get
+			{
+				return _points;
+			}
+			set
+			{
+				_points = value;
+			}
+		}
+		public TPolygon(Structures.TRelativePoint[] points_, TPoint position_, TSizeF size_) : base(position_, size_)
+		{
+			this.InitializePolygon();
+			// The array is stored by reference, so later edits to the caller's array change the
+			// shape.
+			this._points = points_;
+			this.CopyToInitial();
+		}
+		public new TPolygon CloneAs()
+		{
+			var result = (TPolygon)(((TFillable)(this)).CloneAs());
+			result.Points = this._points;
+			return result;
+		}
+		public new object Clone()
+		{
+			return CloneAs();
+		}
+		public override void CopyToInitial()
+		{
+			base.CopyToInitial();
+			this._initialPoints = _points;
+		}
+		public virtual void Reset()
+		{
+			base.Reset();
+			this._points = _initialPoints;
+		}
+		internal override void Draw()
+		{
+			Prepare();
+			TPoint[] vs = default;
+			int i;
+			int _start_ = 0;
+			if (vs != null)
+			{
+				_start_ = vs.Length;
+			}
+			int _stop_ = _points.Length;
+			Array.Resize<TPoint>(ref vs, _stop_);
+			for (int _ind_ = _start_; _ind_ < _stop_; ++_ind_)
+			{
+				vs[_ind_] = new TPoint();
+			}
+			i = 0;
+			foreach (var _ in _points)
+			{
+				// Each coordinate is a percentage of the width or height. X = 50 with left 100 and
+				// right 300 gives 100 + 200 * 50 / 100 = 200, truncated to an int.
+				vs[i] = new TPoint(PABCSystem.PABCSystem.Trunc(_position.X + (getRightX() - _position.X) * _points[i].X / 100), PABCSystem.PABCSystem.Trunc(_position.Y + (getRightY() - _position.Y) * _points[i].Y / 100));
+				++i;
+			}
+			Graphics.Polygon(vs);
+		}
+
+		protected internal TPolygon() : base()
+		{ InitializePolygon(); }
+	}
+}

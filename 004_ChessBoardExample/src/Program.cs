@@ -1,0 +1,112 @@
+using System;
+using ChessBoardExample;
+using System.Runtime.CompilerServices;
+using System.Drawing;
+
+namespace ChessBoardExample
+{
+  public class Program
+  {
+    public static Styles.TStyle[] SpareStyles;
+
+    public static Styles.TStyle[] BoardStyles;
+
+    public static bool IsInitialized;
+
+    /// <summary>
+    /// Neighbouring cells differ by one in a + b, so results alternate 0 and 1, e.g. (2, 3) gives
+    /// 1. A negative sum would give -1.
+    /// </summary>
+    public static int CellStyleIndex(int a, int b)
+    {
+      int num = a;
+      int num2 = b;
+      return (num + num2) % 2;
+    }
+
+    public static void CreateBoard()
+    {
+      VectorPrimitives.TBoard tBoard;
+      Structures.TPoint a = new Structures.TPoint(10.0, 10.0);
+      a.dx();
+      Structures.TPoint i = a;
+      Structures.TSizeF num = new Structures.TSizeF(200.0, 200.0);
+      num.dv();
+      tBoard = new VectorPrimitives.TBoard(i, num);
+      VectorPrimitives.TBoard tBoard2 = tBoard;
+
+      // With no existing array the count stays 0, so the loop below visits both slots.
+      int num2 = 0;
+      if (BoardStyles != null)
+        num2 = BoardStyles.Length;
+
+      ref Styles.TStyle[] reference = ref BoardStyles;
+      
+      const int c = 2;
+      // Resizing keeps existing entries and cuts any beyond two. Only slots from the old length up
+      // to two go through the loop.
+      Array.Resize(ref reference, c);
+
+      while (num2 < c)
+      {
+        BoardStyles[num2].ee();
+        num2++;
+      }
+
+      // Slot 0 is red and slot 1 is yellow, matching the 0 and 1 results of CellStyleIndex.
+      ref Styles.TStyle reference2 = ref BoardStyles[0];
+      Styles.TStyle tStyle = new Styles.TStyle(Color.Red);
+      tStyle.ee();
+      reference2 = tStyle;
+
+      ref Styles.TStyle reference3 = ref BoardStyles[1];
+      Styles.TStyle tStyle2 = new Styles.TStyle(Color.Yellow);
+      tStyle2.ee();
+      reference3 = tStyle2;
+
+      tBoard2.Styles = PABCSystem.PABCSystem.Arr(BoardStyles);
+      tBoard.Rule = new Func<int, int, int>(CellStyleIndex);
+      Core.Core.Scene.Add(tBoard);
+    }
+
+    public static void InitializeModules()
+    {
+      if (!IsInitialized)
+      {
+        // The flag is set before any module starts, so the config keys are added at most once.
+        IsInitialized = true;
+        PABCSystem.PABCSystem.IsConsoleApplication = false;
+        PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
+        PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
+        PABCSystem_implementation______
+          .PABCSystem_implementation______.fk();
+        PABCExtensions_implementation______
+          .PABCExtensions_implementation______.fm();
+        __RunMode_implementation______
+          .__RunMode_implementation______.fn();
+        GraphABCHelper_implementation______
+          .GraphABCHelper_implementation______.fo();
+        GraphABC_implementation______
+          .GraphABC_implementation______.fp();
+        Core_implementation______.Core_implementation______
+          .ft();
+      }
+    }
+
+    public static void ProgramBody() { }
+
+    [STAThread]
+    public static void Main()
+    {
+      // Modules are started before the board is built and added to the scene.
+      InitializeModules();
+      ProgramBody();
+      CreateBoard();
+      Core_implementation______.Core_implementation______.fu();
+      GraphABC_implementation______
+        .GraphABC_implementation______.fq();
+      PABCSystem_implementation______.PABCSystem_implementation______
+        .fl();
+    }
+  }
+}

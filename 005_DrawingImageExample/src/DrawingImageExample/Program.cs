@@ -1,0 +1,67 @@
+using System;
+using PABCSystem;
+using GraphABC;
+using Events;
+using System.Drawing;
+using Core_implementation______;
+using GraphABC_implementation______;
+using PABCSystem_implementation______;
+
+namespace DrawingImageExample
+{
+  public class Program
+  {
+    public static VectorPrimitives.TImage Image;
+    
+    public static void ChangeSize(object sender, Events.TMouseEventArgs e)
+    {
+      // The size is the pointer's offset from the fixed top-left corner, so the lower-right corner
+      // follows the mouse. With the image at (100, 100) and the pointer at (350, 420), the size
+      // becomes 250 × 320. A pointer left of or above the corner gives a negative width or height.
+      Image.Size = new Structures.TSizeF(e.X - Image.Position.X, e.Y - Image.Position.Y);
+    }
+    
+    public static void Initialize()
+    {
+      Image = new VectorPrimitives.TImage(new Structures.TPoint(100, 100), new Structures.TSizeF(200, 300));
+      // The relative path is resolved against the current working directory.
+      Image.Image = new Picture("Logo.png");
+      Core.Core.Scene.Add(Image);
+      Core.TCore.OnMouseMove += ChangeSize;    
+    }
+
+    [STAThread]
+    public static void Main()
+    {
+      DefInit();
+      DefInitialize();
+      // Runs after DefInit so the modules are initialized before the scene is used.
+      Initialize();
+      Core_implementation______.Core_implementation______.__DefaultStaticClassConstructor();
+      GraphABC_implementation______.GraphABC_implementation______.__DefaultStaticClassConstructor();
+      PABCSystem_implementation______.PABCSystem_implementation______.__DefaultStaticClassConstructor();
+    }
+    public static bool __Initialized = false;
+    public static void DefInit()
+    {
+      // The flag makes module setup run once, even if DefInit is called again.
+      if (!__Initialized)
+      {
+        __Initialized = true;
+        PABCSystem.PABCSystem.IsConsoleApplication = false; 
+        PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
+        PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
+        PABCSystem_implementation______.PABCSystem_implementation______.__InitModule__PABCSystem();
+        PABCExtensions_implementation______.PABCExtensions_implementation______.__InitExtensions();
+        __RunMode_implementation______.__RunMode_implementation______.__InitModule__RunMode();
+        GraphABCHelper_implementation______.GraphABCHelper_implementation______.__InitModule__GraphABCHelper();
+        GraphABC_implementation______.GraphABC_implementation______.__InitModule__GraphABC();
+        Core_implementation______.Core_implementation______.__InitModule__Core();
+      }
+    }
+    
+    public static void DefInitialize()
+    {
+    }
+  }
+}

@@ -1,0 +1,114 @@
+using System;
+using PABCSystem;
+using PABCExtensions;
+using __RunMode_internal;
+using GraphABCHelper;
+using GraphABC;
+using Core;
+using GraphABC_implementation______;
+using Core_implementation______;
+using PABCSystem_implementation______;
+using PABCExtensions_implementation______;
+using __RunMode_implementation______;
+using GraphABCHelper_implementation______;
+namespace ExamplePolygon
+{
+  public class Program
+  {
+    public static Structures.TRelativePoint[] A;
+    
+    public static VectorPrimitives.TPolygon P;
+    
+    public static bool isInitialized;
+    
+    [STAThread]
+    public static void Main()
+    {
+      InitializeUnits();
+      InitializeModule();
+      MainBody();
+      // These calls follow the reverse of the order used in InitializeUnits.
+      Core_implementation______.Core_implementation______.fq();
+      GraphABC_implementation______.GraphABC_implementation______.fn();
+      PABCSystem_implementation______.PABCSystem_implementation______.fh();
+    }
+    
+    public static void ChangeSize(object sender, Events.TMouseEventArgs e)
+    {
+      VectorPrimitives.TPolygon polygon = P;
+      // The size runs from the polygon's position to the pointer, so the far corner follows the
+      // mouse: position (200, 200) and pointer (350, 260) give a size of 150 by 60.
+      double width = e.X - P.Position.X;
+      double mouseY = e.Y;
+      Structures.TPoint position = P.Position;
+      double height = mouseY - position.Y;
+      Structures.TSizeF size = new Structures.TSizeF(width, height);
+      size.ds();
+      polygon.Size = size;
+    }
+    
+    public static void MainBody()
+    {
+      int index = 0;
+      if (A != null)
+        index = A.Length;
+      // Only elements from the old length onward go through dw(), so existing entries are kept;
+      // the fifth element gets no coordinates below.
+      Array.Resize<Structures.TRelativePoint>(ref A, 5);
+      while (true)
+      {
+        if (index >= A.Length)
+          break;
+        A[index].dw();
+        index = index + 1;
+      }
+      // The four corners sit in a 100 by 100 box and form a diamond.
+      Tuple<int,int> top = Tuple.Create<int,int>(50, 0);
+      A[0].X = top.Item1;
+      A[0].Y = top.Item2;
+      Tuple<int,int> right = Tuple.Create<int,int>(100, 50);
+      A[1].X = right.Item1;
+      A[1].Y = right.Item2;
+      Tuple<int,int> bottom = Tuple.Create<int,int>(50, 100);
+      A[2].X = bottom.Item1;
+      A[2].Y = bottom.Item2;
+      Tuple<int,int> left = Tuple.Create<int,int>(0, 50);
+      A[3].X = left.Item1;
+      A[3].Y = left.Item2;
+      var points = A;
+      Structures.TPoint position = new Structures.TPoint(200d, 200d);
+      position.du();
+      var origin = position;
+      Structures.TSizeF size = new Structures.TSizeF(100d, 100d);
+      size.ds();
+      P = new VectorPrimitives.TPolygon(points, origin, size);
+      P.FillColor = System.Drawing.Color.Red;
+      Core.Core.Scene.Add(P);
+      // Subscribed only after P is assigned, so ChangeSize has a polygon to resize.
+      Core.TCore.OnMouseMove += new Events.TMouseEventHandler(ChangeSize);
+    }
+    
+    public static void InitializeUnits()
+    {
+      // The flag lets repeated calls add the locale entries and run the unit initializers only
+      // once.
+      if (!isInitialized)
+      {
+        isInitialized = true;
+        PABCSystem.PABCSystem.IsConsoleApplication = false;
+        PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
+        PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
+        PABCSystem_implementation______.PABCSystem_implementation______.fg();
+        PABCExtensions_implementation______.PABCExtensions_implementation______.fj();
+        __RunMode_implementation______.__RunMode_implementation______.fk();
+        GraphABCHelper_implementation______.GraphABCHelper_implementation______.fl();
+        GraphABC_implementation______.GraphABC_implementation______.fm();
+        Core_implementation______.Core_implementation______.fp();
+      }
+    }
+    
+    public static void InitializeModule()
+    {
+    }
+  }
+}

@@ -1,0 +1,83 @@
+using System;
+
+namespace ExtensionMethods
+{
+    [ExtensionMethodsModule]
+    public class ExtensionMethods
+    {
+        /// <summary>
+        /// Position is treated as the top-left corner and RightX, RightY as the far edges, the same
+        /// way the corner helpers below use them. Whether a point on an edge counts depends on
+        /// Between.
+        /// </summary>
+        public static bool IsIn(VectorPrimitives.TBox self, Structures.TPoint point_)
+        {
+            return PABCSystem_implementation______.PABCSystem_implementation______.Between(point_.X, self.Position.X, self.RightX)
+                && PABCSystem_implementation______.PABCSystem_implementation______.Between(point_.Y, self.Position.Y, self.RightY);
+        }
+
+        public static Structures.TPoint TopRight(VectorPrimitives.TBox self)
+        {
+            return new Structures.TPoint(self.RightX, self.Position.Y);
+        }
+
+        public static Structures.TPoint BottomRight(VectorPrimitives.TBox self)
+        {
+            return new Structures.TPoint(self.RightX, self.RightY);
+        }
+
+        public static Structures.TPoint BottomLeft(VectorPrimitives.TBox self)
+        {
+            return new Structures.TPoint(self.Position.X, self.RightY);
+        }
+
+        /// <summary>
+        /// Reports overlap when any corner of either box lies inside the other box. Testing both
+        /// directions also catches one box sitting wholly inside the other.
+        /// </summary>
+        public static bool IntersectsWith(VectorPrimitives.TBox self, VectorPrimitives.TBox target)
+        {
+            return IsIn(target, self.Position)
+                || IsIn(target, TopRight(self))
+                || IsIn(target, BottomRight(self))
+                || IsIn(target, BottomLeft(self))
+                || IsIn(self, target.Position)
+                || IsIn(self, TopRight(target))
+                || IsIn(self, BottomRight(target))
+                || IsIn(self, BottomLeft(target));
+        }
+
+        /// <summary>
+        /// All four coordinates are read into the tuple before any assignment, so no write can
+        /// change a value that is still to be read.
+        /// </summary>
+        public static void Swap(VectorPrimitives.TBox self, VectorPrimitives.TOrigin target)
+        {
+            Tuple<double, double, double, double> positions = Tuple.Create(target.Position.X, target.Position.Y, self.Position.X, self.Position.Y);
+            Structures.TPoint selfPointX = self.Position;
+            selfPointX.X = positions.Item1;
+            Structures.TPoint selfPointY = self.Position;
+            selfPointY.Y = positions.Item2;
+            Structures.TPoint targetPointX = target.Position;
+            targetPointX.X = positions.Item3;
+            Structures.TPoint targetPointY = target.Position;
+            targetPointY.Y = positions.Item4;
+        }
+    }
+
+    public class ExtensionMethodsModuleAttribute : Attribute
+    {
+    }
+}
+
+namespace ExtensionMethods_implementation______
+{
+    [ExtensionMethodsRuntime]
+    public class ExtensionMethods_implementation______
+    {
+    }
+
+    public class ExtensionMethodsRuntimeAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,73 @@
+using System;
+using PABCSystem;
+
+namespace Interpolators
+{
+    /// <summary>
+    /// Splits the range Low..High into StepsCount equal steps for InterpolatorFunc.
+    /// </summary>
+    public class TInterpolator
+    {
+        public void TypeInit()
+        {
+            
+        }
+        
+        
+        internal Func<double, double> _interpolatorFunc;
+        internal double _low;
+        internal double _high;
+        internal double _stepsCount;
+        /// <summary>
+        /// Keeps Low at or below High. Setting Low to 10 while High is 5 leaves Low 5 and High 10.
+        /// </summary>
+        internal void TrySwap()
+        {
+            if (_low > _high)
+                PABCSystem.PABCSystem.Swap(ref _low, ref _high);
+        }
+        internal void setLow(double value)
+        {
+            _low = value;
+            TrySwap();
+        }
+        internal void setHigh(double value)
+        {
+            _high = value;
+            TrySwap();
+        }
+        public TInterpolator(Func<double, double> interpolatorFunc_, double low_, double high_, double stepCount_)
+        {
+            TypeInit();
+            InterpolatorFunc = interpolatorFunc_;
+            System.Tuple<double, double> valuelement = System.Tuple.Create(low_, high_);
+            Low = valuelement.Item1;
+            High = valuelement.Item2;
+            StepsCount = stepCount_;
+        }
+        /// <summary>
+        /// Step divides by StepsCount in double arithmetic. A value of 0 gives an infinite or NaN
+        /// step, not an exception.
+        /// </summary>
+        public double StepsCount { get => _stepsCount; set => _stepsCount = value; }
+        public Func<double, double> InterpolatorFunc { get => _interpolatorFunc; set => _interpolatorFunc = value; }
+        public double Low { get => _low; set => setLow(value); }
+        public double High { get => _high; set => setHigh(value); }
+        internal double getWidth()
+        {
+            return _high - _low;
+        }
+        public double Width { get => getWidth(); }
+        internal double getStep()
+        {
+            // Example: the range 0..10 in 4 steps gives a step of 2.5.
+            return getWidth() / _stepsCount;
+        }
+        public double Step { get => getStep(); }
+
+        protected internal TInterpolator()
+        {
+            TypeInit();
+        }
+    }
+}

@@ -1,0 +1,104 @@
+using System;
+using Graphics;
+using GraphABC;
+using Structures;
+
+namespace VectorPrimitives
+{
+    /// <summary>
+    /// A polygon whose vertices are given in percent of the shape's box, so resizing or moving the
+    /// shape reshapes it.
+    /// </summary>
+    public class TPolygon : TFillable, Main.ICloneableAs<TPolygon>, ICloneable
+    {
+        public void TypeInit()
+        {
+            
+        }
+        
+        
+        internal TRelativePoint[] _points;
+        internal TRelativePoint[] _initialPoints;
+
+        
+        protected internal override void CopyToInitial()
+        {
+            base.CopyToInitial();
+            
+            // The same array is kept, so changing elements of Points also changes what Reset
+            // restores. Assign a new array to get a separate state.
+            _initialPoints = _points;
+        }
+        public TRelativePoint[] Points { get => _points; set => _points = value; }
+        public TPolygon(TRelativePoint[] points_, TPoint position_, TSizeF size_) : base(position_, size_)
+        {
+            TypeInit();
+            Points = points_;
+            
+            CopyToInitial();
+        }
+        
+        public object Clone() => CloneAs();
+        public TPolygon CloneAs()
+        {
+            var rs = (TPolygon)base.CloneAs();
+            
+            // The clone shares the vertex array with the source.
+            rs.Points = _points;
+
+            return rs;
+        }
+
+        public virtual void Reset()
+        {
+            base.Reset();
+            
+            _points = _initialPoints;
+        }
+
+        internal override void Draw()
+        {
+            Prepare();
+            
+            // Builds an array with one new TPoint per vertex. The fill loop is skipped when there
+            // are no vertices.
+            TPoint[] points = new TPoint[0];
+            
+            int count = points?.Length ?? 0;
+            // A null vertex array throws here.
+            int v1 = _points.Length;
+            Array.Resize(ref points, v1);
+            int v2;
+            v2 = count;
+            if (!(v2 >= v1))
+            {
+                while (true)
+                {
+                    points[v2] = new TPoint();
+                    if (v2 == v1 - 1)
+                    {
+                        break;
+                    }
+                    ++v2;
+                }
+            }
+            
+            int index = default;
+            foreach (var _point in _points)
+            {
+                // Each percentage maps linearly onto the box. With the box at (10,20)-(110,220),
+                // vertex (50,100) gives x = 10 + 100*50/100 = 60 and y = 20 + 200*100/100 = 220.
+                // Results are truncated.
+                points[index] = new TPoint(PABCSystem.PABCSystem.Trunc(_position.X + (getRightX() - _position.X) * _points[index].X / 100), PABCSystem.PABCSystem.Trunc(_position.Y + (getRightY() - _position.Y) * _points[index].Y / 100));
+                ++index;
+            }
+
+            Graphics.Graphics.Polygon(points);
+        }
+
+        protected internal TPolygon()
+        {
+            TypeInit();
+        }
+    }
+}
