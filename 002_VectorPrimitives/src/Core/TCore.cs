@@ -117,7 +117,7 @@ namespace Core
                 switch (mb)
                 {
                     case 1:
-                        reResult = Events.MouseButtonStateEnum.MouseRightReleased;
+                        reResult = Events.MouseButtonStateEnum.MouseLeftReleased;
                         break;
                     case 2:
                         reResult = Events.MouseButtonStateEnum.MouseRightReleased;

@@ -5,4 +5,6 @@ namespace Events
     /// MouseNone means no button event; left and right each have pressed and released states.
     /// </summary>
     public enum MouseButtonStateEnum { MouseNone, MouseLeftPressed, MouseLeftReleased, MouseRightPressed, MouseRightReleased }
+    public delegate void TMouseEventHandler(object sender, TMouseEventArgs e);
+    public delegate void TKeyboardEventHandler(object sender, TKeyboardEventArgs e);
 }

@@ -221,6 +221,14 @@ namespace PABCSystem
 		{
 			Thread.Sleep(ms);
 		}
+		/// <summary>
+		/// A random double from 0 up to, but not including, 1.
+		/// </summary>
+		public static double Random()
+		{
+			return __random.NextDouble();
+		}
+		static System.Random __random = new System.Random();
 		public static T[] Arr<T>(params T[] a)
 		{
 			// Copied so the result never aliases an array passed in directly.

@@ -1,9 +1,9 @@
 using System;
+using Styles;
 
 namespace VectorPrimitives
 {
 	using Core;
-	using Styles;
 	using Structures;
 	using Graphics;
 	using Main;

@@ -1,9 +1,9 @@
 using System;
+using Structures;
 
 namespace VectorPrimitives
 {
 	using Core;
-	using Structures;
 	using Graphics;
 	using Main;
 	
