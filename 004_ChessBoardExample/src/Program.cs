@@ -28,10 +28,10 @@ namespace ChessBoardExample
     {
       VectorPrimitives.TBoard tBoard;
       Structures.TPoint a = new Structures.TPoint(10.0, 10.0);
-      a.dx();
+      a.ResetCoordinates();
       Structures.TPoint i = a;
       Structures.TSizeF num = new Structures.TSizeF(200.0, 200.0);
-      num.dv();
+      num.ResetDimensions();
       tBoard = new VectorPrimitives.TBoard(i, num);
       VectorPrimitives.TBoard tBoard2 = tBoard;
 
@@ -49,19 +49,19 @@ namespace ChessBoardExample
 
       while (num2 < c)
       {
-        BoardStyles[num2].ee();
+        BoardStyles[num2].InitializeStyle();
         num2++;
       }
 
       // Slot 0 is red and slot 1 is yellow, matching the 0 and 1 results of CellStyleIndex.
       ref Styles.TStyle reference2 = ref BoardStyles[0];
       Styles.TStyle tStyle = new Styles.TStyle(Color.Red);
-      tStyle.ee();
+      tStyle.InitializeStyle();
       reference2 = tStyle;
 
       ref Styles.TStyle reference3 = ref BoardStyles[1];
       Styles.TStyle tStyle2 = new Styles.TStyle(Color.Yellow);
-      tStyle2.ee();
+      tStyle2.InitializeStyle();
       reference3 = tStyle2;
 
       tBoard2.Styles = PABCSystem.PABCSystem.Arr(BoardStyles);
@@ -79,17 +79,17 @@ namespace ChessBoardExample
         PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
         PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
         PABCSystem_implementation______
-          .PABCSystem_implementation______.fk();
+          .PABCSystem_implementation______.__InitModule__();
         PABCExtensions_implementation______
-          .PABCExtensions_implementation______.fm();
+          .PABCExtensions_implementation______.RunModuleInit();
         __RunMode_implementation______
-          .__RunMode_implementation______.fn();
+          .__RunMode_implementation______.StartRunMode();
         GraphABCHelper_implementation______
-          .GraphABCHelper_implementation______.fo();
+          .GraphABCHelper_implementation______.__InitModule__();
         GraphABC_implementation______
-          .GraphABC_implementation______.fp();
+          .GraphABC_implementation______.RunModuleInit();
         Core_implementation______.Core_implementation______
-          .ft();
+          .InitializeScene();
       }
     }
 
@@ -102,11 +102,11 @@ namespace ChessBoardExample
       InitializeModules();
       ProgramBody();
       CreateBoard();
-      Core_implementation______.Core_implementation______.fu();
+      Core_implementation______.Core_implementation______.RunEngine();
       GraphABC_implementation______
-        .GraphABC_implementation______.fq();
+        .GraphABC_implementation______.DoNothing();
       PABCSystem_implementation______.PABCSystem_implementation______
-        .fl();
+        .__FinalizeModule__();
     }
   }
 }

@@ -19,9 +19,9 @@ namespace ExampleFigureStyle
             Init();
             Setup();
             Створити();
-            Core_implementation______.Core_implementation______.fq();
-            GraphABC_implementation______.GraphABC_implementation______.fn();
-            PABCSystem_implementation______.PABCSystem_implementation______.fh();
+            Core_implementation______.Core_implementation______.RunEngine();
+            GraphABC_implementation______.GraphABC_implementation______.DoNothing();
+            PABCSystem_implementation______.PABCSystem_implementation______.__FinalizeModule__();
         }
 
         public static void ChangeSize(object sender, TMouseEventArgs e)
@@ -80,12 +80,12 @@ namespace ExampleFigureStyle
                 PABCSystem.PABCSystem.IsConsoleApplication = false;
                 PABCSystem.PABCSystem.__CONFIG__.Add("locale", @"ru");
                 PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", @"ru-RU");
-                PABCSystem_implementation______.PABCSystem_implementation______.fg();
-                PABCExtensions_implementation______.PABCExtensions_implementation______.fj();
-                __RunMode_implementation______.__RunMode_implementation______.fk();
-                GraphABCHelper_implementation______.GraphABCHelper_implementation______.fl();
-                GraphABC_implementation______.GraphABC_implementation______.fm();
-                Core_implementation______.Core_implementation______.fp();
+                PABCSystem_implementation______.PABCSystem_implementation______.__InitModule__();
+                PABCExtensions_implementation______.PABCExtensions_implementation______.RunModuleInit();
+                __RunMode_implementation______.__RunMode_implementation______.StartRunMode();
+                GraphABCHelper_implementation______.GraphABCHelper_implementation______.__InitModule__();
+                GraphABC_implementation______.GraphABC_implementation______.RunModuleInit();
+                Core_implementation______.Core_implementation______.InitializeScene();
             }
         }
         

@@ -1,7 +1,6 @@
 using System;
 using PABCSystem;
 using PABCExtensions;
-using __RunMode_internal;
 using GraphABCHelper;
 using GraphABC;
 using Core;
@@ -28,9 +27,9 @@ namespace ExamplePolygon
       InitializeModule();
       MainBody();
       // These calls follow the reverse of the order used in InitializeUnits.
-      Core_implementation______.Core_implementation______.fq();
-      GraphABC_implementation______.GraphABC_implementation______.fn();
-      PABCSystem_implementation______.PABCSystem_implementation______.fh();
+      Core_implementation______.Core_implementation______.RunEngine();
+      GraphABC_implementation______.GraphABC_implementation______.DoNothing();
+      PABCSystem_implementation______.PABCSystem_implementation______.__FinalizeModule__();
     }
     
     public static void ChangeSize(object sender, Events.TMouseEventArgs e)
@@ -43,7 +42,7 @@ namespace ExamplePolygon
       Structures.TPoint position = P.Position;
       double height = mouseY - position.Y;
       Structures.TSizeF size = new Structures.TSizeF(width, height);
-      size.ds();
+      size.ResetDimensions();
       polygon.Size = size;
     }
     
@@ -59,7 +58,7 @@ namespace ExamplePolygon
       {
         if (index >= A.Length)
           break;
-        A[index].dw();
+        A[index].ResetRelativePoint();
         index = index + 1;
       }
       // The four corners sit in a 100 by 100 box and form a diamond.
@@ -77,10 +76,10 @@ namespace ExamplePolygon
       A[3].Y = left.Item2;
       var points = A;
       Structures.TPoint position = new Structures.TPoint(200d, 200d);
-      position.du();
+      position.ResetCoordinates();
       var origin = position;
       Structures.TSizeF size = new Structures.TSizeF(100d, 100d);
-      size.ds();
+      size.ResetDimensions();
       P = new VectorPrimitives.TPolygon(points, origin, size);
       P.FillColor = System.Drawing.Color.Red;
       Core.Core.Scene.Add(P);
@@ -98,12 +97,12 @@ namespace ExamplePolygon
         PABCSystem.PABCSystem.IsConsoleApplication = false;
         PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
         PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
-        PABCSystem_implementation______.PABCSystem_implementation______.fg();
-        PABCExtensions_implementation______.PABCExtensions_implementation______.fj();
-        __RunMode_implementation______.__RunMode_implementation______.fk();
-        GraphABCHelper_implementation______.GraphABCHelper_implementation______.fl();
-        GraphABC_implementation______.GraphABC_implementation______.fm();
-        Core_implementation______.Core_implementation______.fp();
+        PABCSystem_implementation______.PABCSystem_implementation______.__InitModule__();
+        PABCExtensions_implementation______.PABCExtensions_implementation______.RunModuleInit();
+        __RunMode_implementation______.__RunMode_implementation______.StartRunMode();
+        GraphABCHelper_implementation______.GraphABCHelper_implementation______.__InitModule__();
+        GraphABC_implementation______.GraphABC_implementation______.RunModuleInit();
+        Core_implementation______.Core_implementation______.InitializeScene();
       }
     }
     

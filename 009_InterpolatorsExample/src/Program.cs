@@ -5,8 +5,6 @@ using PABCSystem;
 using Structures;
 using VectorPrimitives;
 using Events;
-using Colors;
-using Wrappers;
 
 namespace InterpolatorsExample
 {
@@ -26,16 +24,16 @@ namespace InterpolatorsExample
       InitializeUnits();
       InitializeProgram();
       CreateScene();
-      Core_implementation______.Core_implementation______.hh();
-      GraphABC_implementation______.GraphABC_implementation______.he();
-      PABCSystem_implementation______.PABCSystem_implementation______.gz();
+      Core_implementation______.Core_implementation______.RunEngine();
+      GraphABC_implementation______.GraphABC_implementation______.DoNothing();
+      PABCSystem_implementation______.PABCSystem_implementation______.__FinalizeModule__();
     }
 
     public static void DrawCurve(object sender, TMouseEventArgs e)
     {
       TPathInterpolator cont = InterpolatorVisualizer.Interpolator;
       TPoint p = new TPoint(e.X, e.Y);
-      p.dw();
+      p.ResetCoordinates();
       // Each mouse move replaces the end point, so the path always runs from its fixed start to
       // the latest pointer position.
       cont.Second = p;
@@ -63,16 +61,16 @@ new TInterpolator(Sine, 0, (2.0 * 3.1415926535897931), 50));
       InterpolatorZ.HighY = 100;
       InterpolatorT.LowY = 0.5;
       TPoint RV = new TPoint(100, 100);
-      RV.dw();
+      RV.ResetCoordinates();
       TPoint ZT = RV;
       TSizeF RV1 = new TSizeF(300, 300);
-      RV1.du();
+      RV1.ResetDimensions();
       InterpolatorVisualizer = new TPathVisualizer(ZT, RV1);
       TPoint RV2 = new TPoint(100, 100);
-      RV2.dw();
+      RV2.ResetCoordinates();
       TPoint zt = RV2;
       TPoint RV3 = new TPoint(300, 300);
-      RV3.dw();
+      RV3.ResetCoordinates();
       InterpolatorVisualizer.Interpolator = new TPathInterpolator(zt, RV3, InterpolatorZ, InterpolatorT);
       Core.Core.Scene.Add(InterpolatorVisualizer);
       // DrawCurve reads InterpolatorVisualizer.Interpolator, so the handler is attached only after
@@ -89,12 +87,12 @@ new TInterpolator(Sine, 0, (2.0 * 3.1415926535897931), 50));
         PABCSystem.PABCSystem.IsConsoleApplication = false;
         PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru"); 
         PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU"); 
-        PABCSystem_implementation______.PABCSystem_implementation______.gy();
-        PABCExtensions_implementation______.PABCExtensions_implementation______.ha();
-        __RunMode_implementation______.__RunMode_implementation______.hb();
-        GraphABCHelper_implementation______.GraphABCHelper_implementation______.hc();
-        GraphABC_implementation______.GraphABC_implementation______.hd();
-        Core_implementation______.Core_implementation______.hg();
+        PABCSystem_implementation______.PABCSystem_implementation______.__InitModule__();
+        PABCExtensions_implementation______.PABCExtensions_implementation______.RunModuleInit();
+        __RunMode_implementation______.__RunMode_implementation______.StartRunMode();
+        GraphABCHelper_implementation______.GraphABCHelper_implementation______.__InitModule__();
+        GraphABC_implementation______.GraphABC_implementation______.RunModuleInit();
+        Core_implementation______.Core_implementation______.InitializeScene();
       }
     }
     

@@ -1,13 +1,9 @@
 using System;
 using PABCSystem;
 
-using GraphABC_implementation;
 using Core;
-using static Core.Variables;
-using static Core.Methods;
-using static Core.Events;
-using static Core.Cameras;
-using static Core.Structures;
+using Events;
+using Structures;
 using static PABCExtensions.PABCExtensions;
 using static VectorPrimitives.TEllipseText;
 using static Core.TCore;
@@ -23,12 +19,12 @@ public static void Main()
 {
 Initialize();
 Run();
-Core_implementation______.Core_implementation______.__FinalizeModule__();
-GraphABC_implementation______.GraphABC_implementation______.__FinalizeModule__();
+Core_implementation______.Core_implementation______.RunEngine();
+GraphABC_implementation______.GraphABC_implementation______.DoNothing();
 PABCSystem_implementation______.PABCSystem_implementation______.__FinalizeModule__();
 }
 
-public static void Move(object sender, Core.Events.TKeyboardEventArgs e)
+public static void Move(object sender, Events.TKeyboardEventArgs e)
 {
 // The step is converted through ToRelative, so on-screen distance follows the display's
 // resolution.
@@ -36,17 +32,17 @@ var d = Core.Core.ToRelative(20);
 // Only the uppercase characters W, A, S and D move the circle; any other key leaves it in place.
 switch (e.Key){
 // Y grows downward on screen, so moving up subtracts d.
-case 'W' : R.Position = new Core.Structures.TPoint(R.Position.X, R.Position.Y - d); break;
-case 'S' : R.Position = new Core.Structures.TPoint(R.Position.X, R.Position.Y + d); break;
-case 'A' : R.Position = new Core.Structures.TPoint(R.Position.X - d, R.Position.Y); break;
-case 'D' : R.Position = new Core.Structures.TPoint(R.Position.X + d, R.Position.Y); break;
+case 'W' : R.Position = new Structures.TPoint(R.Position.X, R.Position.Y - d); break;
+case 'S' : R.Position = new Structures.TPoint(R.Position.X, R.Position.Y + d); break;
+case 'A' : R.Position = new Structures.TPoint(R.Position.X - d, R.Position.Y); break;
+case 'D' : R.Position = new Structures.TPoint(R.Position.X + d, R.Position.Y); break;
 }
 }
 
 
 public static void Run()
 {
-R=new VectorPrimitives.TEllipseText(new Core.Structures.TPoint(100, 100), new Core.Structures.TSizeF(100, 100));
+R=new VectorPrimitives.TEllipseText(new Structures.TPoint(100, 100), new Structures.TSizeF(100, 100));
 Core.Core.Scene.Add(R);
 // Subscribing after R is created and added means Move never sees a null R.
 Core.TCore.OnKeyDown += Move;
@@ -61,11 +57,11 @@ public static void Initialize()
 		PABCSystem.PABCSystem.IsConsoleApplication = false;
 		PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru"); PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
 		PABCSystem_implementation______.PABCSystem_implementation______.__InitModule__();
-		PABCExtensions_implementation______.PABCExtensions_implementation______.__InitModule__();
-		__RunMode_implementation______.__RunMode_implementation______.__InitModule__();
+		PABCExtensions_implementation______.PABCExtensions_implementation______.RunModuleInit();
+		__RunMode_implementation______.__RunMode_implementation______.StartRunMode();
 		GraphABCHelper_implementation______.GraphABCHelper_implementation______.__InitModule__();
-		GraphABC_implementation______.GraphABC_implementation______.__InitModule__();
-		Core_implementation______.Core_implementation______.__InitModule__();
+		GraphABC_implementation______.GraphABC_implementation______.RunModuleInit();
+		Core_implementation______.Core_implementation______.InitializeScene();
 	}
 }
 }

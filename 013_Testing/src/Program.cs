@@ -27,9 +27,9 @@ namespace Testing
 			
 			RunProgram();
 			
-			Core_implementation______.Core_implementation______.fn();
-			GraphABC_implementation______.GraphABC_implementation______.fk();
-			PABCSystem_implementation______.PABCSystem_implementation______.fe();
+			Core_implementation______.Core_implementation______.RunEngine();
+			GraphABC_implementation______.GraphABC_implementation______.DoNothing();
+			PABCSystem_implementation______.PABCSystem_implementation______.__FinalizeModule__();
 		}
 		
 		public static void ChangeScene(Object sender, TKeyboardEventArgs e)
@@ -50,7 +50,7 @@ namespace Testing
 			if (object.ReferenceEquals(TCore.CurrentScene, Core.Core.Scene))
 			{
 				var point = new TPoint(e.X, e.Y);
-				point.ds();
+				point.ResetCoordinates();
 				close = ExtensionMethods.ExtensionMethods.IsIn(R1, point);
 			}
 			if (close)
@@ -62,14 +62,14 @@ namespace Testing
 			SecondScene = new TScene(System.Drawing.Color.Coral);
 			
 			var position1 = new TPoint(100, 100);
-			position1.ds();
+			position1.ResetCoordinates();
 			var size1 = new TSizeF(100, 100);
-			size1.dq();
+			size1.ResetDimensions();
 			var first = new TEllipseText(position1, size1);
 			var position2 = new TPoint(100, 100);
-			position2.ds();
+			position2.ResetCoordinates();
 			var size2 = new TSizeF(100, 100);
-			size2.dq();
+			size2.ResetDimensions();
 			// Both ellipses share position (100, 100) and size 100×100. They do not overlap on
 			// screen because each sits on its own scene.
 			var tu = Tuple.Create(first, new TEllipseText(position2, size2));
@@ -96,12 +96,12 @@ namespace Testing
 			// Locale entries are added before the initializer calls below run.
 			__CONFIG__.Add("locale", "ru");
 			__CONFIG__.Add("full_locale", "ru-RU");
-			PABCSystem_implementation______.PABCSystem_implementation______.fd();
-			PABCExtensions_implementation______.PABCExtensions_implementation______.ff();
-			__RunMode_implementation______.__RunMode_implementation______.fg();
-			GraphABCHelper_implementation______.GraphABCHelper_implementation______.fh();
-			GraphABC_implementation______.GraphABC_implementation______.fj();
-			Core_implementation______.Core_implementation______.fm();
+			PABCSystem_implementation______.PABCSystem_implementation______.__InitModule__();
+			PABCExtensions_implementation______.PABCExtensions_implementation______.RunModuleInit();
+			__RunMode_implementation______.__RunMode_implementation______.StartRunMode();
+			GraphABCHelper_implementation______.GraphABCHelper_implementation______.__InitModule__();
+			GraphABC_implementation______.GraphABC_implementation______.RunModuleInit();
+			Core_implementation______.Core_implementation______.InitializeScene();
 		}
 		
 		public static void FinalizeModule()

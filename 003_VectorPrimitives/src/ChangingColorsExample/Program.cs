@@ -2,15 +2,9 @@ using System;
 using System.Numerics;
 using System.Drawing;
 using System.Threading;
-using PT4;
 using VectorPrimitives;
 using GraphABC;
 using Events;
-using Keys;
-using MiscUtils;
-using Random = GraphABC.Random;
-using GText = GraphABC.Text;
-using Timer = GraphABC.Timer;
 using System.Runtime.CompilerServices;
 namespace ChangingColorsExample
 {
@@ -30,7 +24,7 @@ namespace ChangingColorsExample
       CreateBoard();
       Core_implementation______.Core_implementation______.RunEngine();
       GraphABC_implementation______.GraphABC_implementation______.DoNothing();
-      PABCSystem_implementation______.PABCSystem_implementation______.fk();
+      PABCSystem_implementation______.PABCSystem_implementation______.__FinalizeModule__();
     }
     public static void ChangeColors(object sender, Events.TMouseEventArgs e)
     {
@@ -52,7 +46,7 @@ namespace ChangingColorsExample
     /// The isInitialized flag makes repeated calls do nothing.
     /// </summary>
     public static void InitializeEnvironment()
-    { if (!isInitialized) { isInitialized = true; PABCSystem.PABCSystem.IsConsoleApplication = false; PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru"); PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU"); PABCSystem_implementation______.PABCSystem_implementation______.fj(); PABCExtensions_implementation______.PABCExtensions_implementation______.fl(); __RunMode_implementation______.__RunMode_implementation______.fm(); GraphABCHelper_implementation______.GraphABCHelper_implementation______.fn(); GraphABC_implementation______.GraphABC_implementation______.RunModuleInit(); Core_implementation______.Core_implementation______.InitializeScene(); } }
+    { if (!isInitialized) { isInitialized = true; PABCSystem.PABCSystem.IsConsoleApplication = false; PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru"); PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU"); PABCSystem_implementation______.PABCSystem_implementation______.__InitModule__(); PABCExtensions_implementation______.PABCExtensions_implementation______.RunModuleInit(); __RunMode_implementation______.__RunMode_implementation______.StartRunMode(); GraphABCHelper_implementation______.GraphABCHelper_implementation______.__InitModule__(); GraphABC_implementation______.GraphABC_implementation______.RunModuleInit(); Core_implementation______.Core_implementation______.InitializeScene(); } }
     /// <summary>
     /// Only slots added by Array.Resize are initialised before both entries are replaced.
     /// </summary>

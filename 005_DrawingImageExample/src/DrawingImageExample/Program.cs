@@ -37,9 +37,9 @@ namespace DrawingImageExample
       DefInitialize();
       // Runs after DefInit so the modules are initialized before the scene is used.
       Initialize();
-      Core_implementation______.Core_implementation______.__DefaultStaticClassConstructor();
-      GraphABC_implementation______.GraphABC_implementation______.__DefaultStaticClassConstructor();
-      PABCSystem_implementation______.PABCSystem_implementation______.__DefaultStaticClassConstructor();
+      Core_implementation______.Core_implementation______.RunEngine();
+      GraphABC_implementation______.GraphABC_implementation______.DoNothing();
+      PABCSystem_implementation______.PABCSystem_implementation______.__FinalizeModule__();
     }
     public static bool __Initialized = false;
     public static void DefInit()
@@ -51,12 +51,12 @@ namespace DrawingImageExample
         PABCSystem.PABCSystem.IsConsoleApplication = false; 
         PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
         PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
-        PABCSystem_implementation______.PABCSystem_implementation______.__InitModule__PABCSystem();
-        PABCExtensions_implementation______.PABCExtensions_implementation______.__InitExtensions();
-        __RunMode_implementation______.__RunMode_implementation______.__InitModule__RunMode();
-        GraphABCHelper_implementation______.GraphABCHelper_implementation______.__InitModule__GraphABCHelper();
-        GraphABC_implementation______.GraphABC_implementation______.__InitModule__GraphABC();
-        Core_implementation______.Core_implementation______.__InitModule__Core();
+        PABCSystem_implementation______.PABCSystem_implementation______.__InitModule__();
+        PABCExtensions_implementation______.PABCExtensions_implementation______.RunModuleInit();
+        __RunMode_implementation______.__RunMode_implementation______.StartRunMode();
+        GraphABCHelper_implementation______.GraphABCHelper_implementation______.__InitModule__();
+        GraphABC_implementation______.GraphABC_implementation______.RunModuleInit();
+        Core_implementation______.Core_implementation______.InitializeScene();
       }
     }
     
