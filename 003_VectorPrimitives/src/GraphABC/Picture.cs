@@ -351,6 +351,25 @@ namespace GraphABC
 			SetSize(Width, h);
 		}
 
+		/// <summary>
+		/// Зеркально отражает картинку слева направо
+		/// </summary>
+		public void FlipHorizontal()
+		{
+			// A half turn and a flip from top to bottom mirror left to right (Mono's FlipX leaves
+			// a drawn bitmap as it is).
+			bitmap.RotateFlip(RotateFlipType.Rotate180FlipNone);
+			bitmap.RotateFlip(RotateFlipType.RotateNoneFlipY);
+		}
+
+		/// <summary>
+		/// Зеркально отражает картинку сверху вниз
+		/// </summary>
+		public void FlipVertical()
+		{
+			bitmap.RotateFlip(RotateFlipType.RotateNoneFlipY);
+		}
+
    /// <summary>
    /// Делает прозрачным цвет фона на время отрисовкии картинки
    /// </summary>
