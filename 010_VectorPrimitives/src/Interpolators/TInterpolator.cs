@@ -18,6 +18,8 @@ namespace Interpolators
         internal double _low;
         internal double _high;
         internal double _stepsCount;
+        internal double _lowY;
+        internal double _highY;
         /// <summary>
         /// Keeps Low at or below High. Setting Low to 10 while High is 5 leaves Low 5 and High 10.
         /// </summary>
@@ -41,8 +43,11 @@ namespace Interpolators
             TypeInit();
             InterpolatorFunc = interpolatorFunc_;
             System.Tuple<double, double> valuelement = System.Tuple.Create(low_, high_);
-            Low = valuelement.Item1;
-            High = valuelement.Item2;
+            _low = valuelement.Item1;
+            _high = valuelement.Item2;
+            TrySwap();
+            LowY = _low;
+            HighY = _high;
             StepsCount = stepCount_;
         }
         /// <summary>
@@ -53,6 +58,12 @@ namespace Interpolators
         public Func<double, double> InterpolatorFunc { get => _interpolatorFunc; set => _interpolatorFunc = value; }
         public double Low { get => _low; set => setLow(value); }
         public double High { get => _high; set => setHigh(value); }
+        /// <summary>
+        /// The range of function values that spans the path from its first point to its second;
+        /// it starts as Low..High.
+        /// </summary>
+        public double LowY { get => _lowY; set => _lowY = value; }
+        public double HighY { get => _highY; set => _highY = value; }
         internal double getWidth()
         {
             return _high - _low;
