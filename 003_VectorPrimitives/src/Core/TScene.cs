@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using GraphABC;
+using VectorPrimitives;
 
 namespace Core
 {
 	using PABCSystem;
-	using VectorPrimitives;
 	using Structures;
 	using Graphics;
 	
@@ -37,7 +37,7 @@ namespace Core
 			{
 				throw new InvalidOperationException("Изображение Image не может быть nil на момент установки свойства ImageIsUsedInsteadColor в true. [Установите ссылку на изображение в Image.]");
 			}
-			this.ImageIsUsedInsteadColor = value;
+			this._imageIsUsedInsteadColor = value;
 		}
 		public Color Background
 		{
@@ -58,7 +58,7 @@ namespace Core
 			}
 			set
 			{
-				_imageIsUsedInsteadColor = value;
+				setImageIsUsedInsteadColor(value);
 			}
 		}
 		public GraphABC.Picture Image
@@ -107,7 +107,8 @@ namespace Core
 			}
 			foreach (TRenderable o in _objects)
 			{
-				o.Draw();
+				if (o._isVisible)
+					o.Draw();
 			}
 		}
 	}

@@ -44,14 +44,8 @@ namespace ExtensionMethods
         public static void Swap(VectorPrimitives.TBox self, VectorPrimitives.TOrigin target)
         {
             var temp = Tuple.Create(target.Position.X, target.Position.Y, self.Position.X, self.Position.Y);
-            Structures.TPoint selfX = self.Position;
-            selfX.X = temp.Item1;
-            Structures.TPoint selfY = self.Position;
-            selfY.Y = temp.Item2;
-            Structures.TPoint targetX = target.Position;
-            targetX.X = temp.Item3;
-            Structures.TPoint targetY = target.Position;
-            targetY.Y = temp.Item4;
+            self.Position = new Structures.TPoint(temp.Item1, temp.Item2);
+            target.Position = new Structures.TPoint(temp.Item3, temp.Item4);
         }
 
         static ExtensionMethods()

@@ -118,9 +118,9 @@ namespace VectorPrimitives
         /// <returns></returns>
         public new TBox CloneAs()
         {
-            // The clone shares the same parent object. The parent is set after the constructor
-            // saved the initial state, so Reset on the clone clears its parent to null.
-            var result = new TBox(_position, _size);
+            // The clone shares the same parent object, and its initial state is its state when
+            // cloned.
+            var result = (TBox)((TOrigin)this).CloneAs();
             result.Parent = _parent;
             return result;
         }
@@ -203,7 +203,9 @@ namespace VectorPrimitives
         /// <param name="targetObject"></param>
         public void AlignBy(TPointName pointToAlign, TPointName target, TBox targetObject)
         {
-        	
+        	var from = getCoordsTuple(pointToAlign, this);
+        	var to = getCoordsTuple(target, targetObject);
+        	MoveOn(to.Item1 - from.Item1, to.Item2 - from.Item2);
         }
     }
 }

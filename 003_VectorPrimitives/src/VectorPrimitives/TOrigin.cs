@@ -64,7 +64,8 @@ namespace VectorPrimitives
         {
             // The clone saves the current position as its own initial position, so Reset on the
             // clone returns to where the source stood when it was cloned.
-            var result = new TOrigin(_position);
+            var result = (TOrigin)MemberwiseClone();
+            result.CopyToInitial();
             return result;
         }
 

@@ -139,9 +139,8 @@ namespace VectorPrimitives
         /// <returns></returns>
         public new TRenderable CloneAs()
         {
-            // Appearance and parent are copied after the constructor saved the defaults, so Reset
-            // on the clone gives dark blue, width 1, solid, visible and no parent.
-            var result = new TRenderable(_position, _size);
+            // The clone is of this object's class; Reset on it returns to its state when cloned.
+            var result = (TRenderable)((TBox)this).CloneAs();
             result.Parent = _parent;
             result.IsVisible = _isVisible;
             result.BorderColor = _borderColor;
