@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -10,6 +11,7 @@ using Xunit;
 public class ExampleTests
 {
     static int Argb(int x, int y) { return Engine.Frame(x, y).ToArgb(); }
+    static int[] Argbs(params Color[] colors) { return colors.Select(c => c.ToArgb()).ToArray(); }
 
     [Fact]
     public void ChangingColorsSwapsTheColoursOnEachPress()
@@ -87,17 +89,26 @@ public class ExampleTests
         Engine.Fresh();
         DrawingImageExample.Program.Initialize();
         var picture = new GraphABC.Picture(20, 20);
-        picture.graphics.Clear(Color.White);
-        picture.graphics.FillRectangle(Brushes.Red, 0, 0, 10, 20);
+        picture.graphics.FillRectangle(Brushes.Red, 0, 0, 10, 10);
+        picture.graphics.FillRectangle(Brushes.Blue, 10, 0, 10, 10);
+        picture.graphics.FillRectangle(Brushes.Green, 0, 10, 10, 10);
+        picture.graphics.FillRectangle(Brushes.Yellow, 10, 10, 10, 10);
         DrawingImageExample.Program.Image.Image = picture;
+        var asLoaded = Argbs(Color.Red, Color.Blue, Color.Green, Color.Yellow);
+        // Quarters (top-left, top-right, bottom-left, bottom-right) seen at x0, x1 and y0, y1.
+        Func<int, int, int, int, int[]> quarters = (x0, y0, x1, y1) => new[] { Argb(x0, y0), Argb(x1, y0), Argb(x0, y1), Argb(x1, y1) };
         Engine.Move(350, 420);
         Assert.Equal(new TSizeF(250, 320), DrawingImageExample.Program.Image.Size);
-        Assert.Equal((Color.Red.ToArgb(), Color.White.ToArgb()), (Argb(120, 400), Argb(330, 400)));
+        Assert.Equal(asLoaded, quarters(120, 120, 330, 400));
+        Engine.Move(60, 300);
+        Assert.Equal(Argbs(Color.Blue, Color.Red, Color.Yellow, Color.Green), quarters(65, 120, 95, 280));
+        Engine.Move(350, 60);
+        Assert.Equal(Argbs(Color.Green, Color.Yellow, Color.Red, Color.Blue), quarters(120, 65, 330, 95));
         Engine.Move(60, 60);
-        Assert.Equal((Color.White.ToArgb(), Color.Red.ToArgb()), (Argb(65, 80), Argb(95, 80)));
+        Assert.Equal(Argbs(Color.Yellow, Color.Green, Color.Blue, Color.Red), quarters(65, 65, 95, 95));
         Assert.Equal(Color.LightBlue.ToArgb(), Argb(120, 120));
         Engine.Move(350, 420);
-        Assert.Equal((Color.Red.ToArgb(), Color.White.ToArgb()), (Argb(120, 400), Argb(330, 400)));
+        Assert.Equal(asLoaded, quarters(120, 120, 330, 400));
     }
 
     [Fact]

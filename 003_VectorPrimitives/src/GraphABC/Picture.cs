@@ -356,10 +356,7 @@ namespace GraphABC
 		/// </summary>
 		public void FlipHorizontal()
 		{
-			// A half turn and a flip from top to bottom mirror left to right (Mono's FlipX leaves
-			// a drawn bitmap as it is).
-			bitmap.RotateFlip(RotateFlipType.Rotate180FlipNone);
-			bitmap.RotateFlip(RotateFlipType.RotateNoneFlipY);
+			Mirror(new Point(Width, 0), new Point(0, 0), new Point(Width, Height));
 		}
 
 		/// <summary>
@@ -367,7 +364,18 @@ namespace GraphABC
 		/// </summary>
 		public void FlipVertical()
 		{
-			bitmap.RotateFlip(RotateFlipType.RotateNoneFlipY);
+			Mirror(new Point(0, Height), new Point(Width, Height), new Point(0, 0));
+		}
+
+		// Draws the bitmap through mirrored corners (upper-left, upper-right, lower-left) into a new
+		// one, as SetSize does; Mono's RotateFlip leaves a 32bpp bitmap unflipped.
+		void Mirror(params Point[] corners)
+		{
+			Bitmap b = bitmap;
+			bitmap = new Bitmap(b.Width, b.Height);
+			graphics = System.Drawing.Graphics.FromImage(bitmap);
+			graphics.DrawImage(b, corners);
+			b.Dispose();
 		}
 
    /// <summary>
