@@ -28,7 +28,9 @@ public class ExampleTests
     public void ChessBoardDrawsTheBoard()
     {
         Engine.Fresh();
+        Core.Core.Scene.Add(new TLine(new TPoint(300, 300), new TSizeF(10, 10)) { BorderColor = Color.Green });
         ChessBoardExample.Program.CreateBoard();
+        Assert.Equal(Color.DarkBlue.ToArgb(), Argb(10, 15));
         Assert.Equal(Color.Red.ToArgb(), Argb(15, 15));
         Assert.Equal(Color.Yellow.ToArgb(), Argb(15, 35));
         Assert.Equal(Color.Red.ToArgb(), Argb(205, 205));

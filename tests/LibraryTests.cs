@@ -31,12 +31,34 @@ public class LibraryTests
             Assert.NotSame(shape, copy);
             Assert.Equal((P(6, 7), S(3, 4), Color.Green), (copy.Position, copy.Size, copy.BorderColor));
             copy.MoveOn(10, 10);
+            copy.Size = S(8, 8);
             copy.BorderColor = Color.Pink;
-            copy.Reset();
-            Assert.Equal((P(6, 7), Color.Green), (copy.Position, copy.BorderColor));
+            ((TOrigin)copy).Reset();
+            Assert.Equal((P(6, 7), S(3, 4), Color.Green), (copy.Position, copy.Size, copy.BorderColor));
         }
         var text = new TEllipseText(P(1, 2), S(3, 4)) { TextString = "copy" };
         Assert.Equal("copy", text.CloneAs().TextString);
+    }
+
+    [Fact]
+    public void ResetThroughTheBaseRestoresTextPictureAndPoints()
+    {
+        var text = new TEllipseText(P(1, 2), S(3, 4));
+        text.TextString = "changed";
+        ((TOrigin)text).Reset();
+        Assert.Equal("Text", text.TextString);
+        var image = new TImage(P(1, 2), S(3, 4));
+        var picture = image.Image;
+        image.Image = new GraphABC.Picture(5, 5);
+        ((TOrigin)image).Reset();
+        Assert.Same(picture, image.Image);
+        var polygon = new TPolygon(new[] { new TRelativePoint(10, 20) }, P(1, 2), S(3, 4));
+        var clone = polygon.CloneAs();
+        clone.Points[0].X = 50;
+        Assert.Equal(10, polygon.Points[0].X);
+        polygon.Points[0].X = 90;
+        ((TOrigin)polygon).Reset();
+        Assert.Equal(10, polygon.Points[0].X);
     }
 
     [Fact]
@@ -95,6 +117,22 @@ public class LibraryTests
         Assert.True(EM.IntersectsWith(box, new TRectangle(P(25, 25), S(20, 20))));
         Assert.True(EM.IntersectsWith(box, new TRectangle(P(0, 0), S(100, 100))));
         Assert.False(EM.IntersectsWith(box, new TRectangle(P(40, 0), S(5, 100))));
+        Assert.True(EM.IntersectsWith(box, new TRectangle(P(15, 0), S(5, 100))));
+    }
+
+    [Fact]
+    public void PictureLoadsAFileHeldOpenAndDrawsAPartScaled()
+    {
+        var path = System.IO.Path.GetTempFileName();
+        var picture = new GraphABC.Picture(20, 20);
+        picture.graphics.Clear(Color.Red);
+        picture.graphics.FillRectangle(Brushes.Blue, 10, 0, 10, 10);
+        picture.bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+        using (new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
+            picture = new GraphABC.Picture(path);
+        var target = new Bitmap(40, 40);
+        picture.Draw(10, 10, 20, 20, new Rectangle(10, 0, 10, 10), System.Drawing.Graphics.FromImage(target));
+        Assert.Equal((Color.Blue.ToArgb(), Color.Blue.ToArgb(), 0), (target.GetPixel(11, 11).ToArgb(), target.GetPixel(28, 28).ToArgb(), target.GetPixel(5, 5).ToArgb()));
     }
 
     [Fact]

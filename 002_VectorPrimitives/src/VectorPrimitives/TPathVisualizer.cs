@@ -40,7 +40,7 @@ namespace VectorPrimitives
 			base.CopyToInitial();
 			_initialInterpolator = _interpolator;
 		}
-		public virtual void Reset() 
+		public override void Reset() 
 		{ 
 			base.Reset();
 			_interpolator = _initialInterpolator; 

@@ -35,10 +35,10 @@ namespace ExtensionMethods
 
         public static bool IntersectsWith(VectorPrimitives.TBox self, VectorPrimitives.TBox target)
         {
-            // This is true when any corner of either box lies in the other. Checking both
-            // directions covers one box wholly containing the other.
-            return IsIn(target, self.Position) || IsIn(target, TopRight(self)) || IsIn(target, BottomRight(self)) || IsIn(target, BottomLeft(self)) ||
-                   IsIn(self, target.Position) || IsIn(self, TopRight(target)) || IsIn(self, BottomRight(target)) || IsIn(self, BottomLeft(target));
+            // This is true when the boxes' spans meet on both axes, edges included. That also
+            // covers a cross, where no corner of either box lies in the other.
+            return self.Position.X <= target.RightX && target.Position.X <= self.RightX &&
+                   self.Position.Y <= target.RightY && target.Position.Y <= self.RightY;
         }
 
         public static void Swap(VectorPrimitives.TBox self, VectorPrimitives.TOrigin target)

@@ -64,12 +64,13 @@ namespace GraphABC
         public Picture(string fname)
 						{
 							InitializeState();
+							FileStream fs = null;
 							try
 							{
 								// The decoded image is copied into a new Bitmap, so the stream and
 								// the decoded image can be closed right away and the bitmap does
-								// not depend on them.
-								FileStream fs = new FileStream(fname,FileMode.Open);
+								// not depend on them. The file is opened for reading only.
+								fs = new FileStream(fname,FileMode.Open,FileAccess.Read);
 								Image img;
 								img=Image.FromStream(fs);
 								bitmap = new Bitmap(img);
@@ -80,7 +81,8 @@ namespace GraphABC
 							{
 							    // Image.FromStream throws ArgumentException for data it cannot
 							    // read as an image; this is reported as FileNotFoundException with
-							    // the file name.
+							    // the file name, once the stream is closed.
+							    fs?.Close();
 							    throw new FileNotFoundException(string.Format("Файл {0} не найден",fname));	
 							}
 							graphics = System.Drawing.Graphics.FromImage(bitmap);
@@ -218,7 +220,7 @@ namespace GraphABC
    public void Draw(int x, int y, int w, int h, Rectangle r, System.Drawing.Graphics g)
    {
        Bitmap bmp1 = GraphABCHelper.GraphABCHelper.GetView(bitmap, r);
-            g.DrawImage(bmp1, x, y, new Rectangle(x, y, w, h), GraphicsUnit.Pixel);
+            g.DrawImage(bmp1, new Rectangle(x, y, w, h));
             bmp1.Dispose();
    }
 
@@ -266,6 +268,8 @@ namespace GraphABC
        	if (GraphABC.DrawInBuffer)
             GraphABC_implementation______.GraphABC_implementation______.BackGraphics.DrawImage(newPicture, (float)(x-(bmp_w-w)/2.0), (float)(y-(bmp_h-h)/2.0), bmp_w, bmp_h);
           System.Threading.Monitor.Exit(GraphABC_implementation______.GraphABC_implementation______.DrawingControl);
+          graph.Dispose();
+          newPicture.Dispose();
 			}
 
    /// <summary>
@@ -308,6 +312,7 @@ namespace GraphABC
 							// one, so it is disposed last. graphics is recreated so that later
 							// drawing goes to the new bitmap.
 							bitmap = new Bitmap(b, w, h);
+							graphics.Dispose();
 							graphics=System.Drawing.Graphics.FromImage(bitmap);
 							graphics.DrawImage(b, 0, 0);
 							b.Dispose();
@@ -373,6 +378,7 @@ namespace GraphABC
 		{
 			Bitmap b = bitmap;
 			bitmap = new Bitmap(b.Width, b.Height);
+			graphics.Dispose();
 			graphics = System.Drawing.Graphics.FromImage(bitmap);
 			graphics.DrawImage(b, corners);
 			b.Dispose();

@@ -44,6 +44,7 @@ namespace GraphABC_implementation______
             Monitor.Enter(DrawingControl);
             var smoothing = MainGraphics.SmoothingMode;
             var transform = MainGraphics.Transform;
+            MainGraphics.Dispose();
             MainGraphics = System.Drawing.Graphics.FromHwnd(DrawingControl.Handle);
             MainGraphics.Transform = transform;
             MainGraphics.SmoothingMode = smoothing;

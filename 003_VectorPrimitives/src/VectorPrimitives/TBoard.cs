@@ -83,7 +83,7 @@ namespace VectorPrimitives
 			this._initialCountY = _countY;
 			this._initialRule = _rule;
 		}
-		public virtual void Reset()
+		public override void Reset()
 		{
 			base.Reset();
 			this._styles = _initialStyles;
@@ -127,6 +127,8 @@ namespace VectorPrimitives
 			{
 				throw new InvalidOperationException("Функция Rule не может быть nil.");
 			}
+			// The cell outlines take this board's border pen.
+			Prepare();
 			// Cell size, e.g. a width of 200 with CountX 10 gives cells 20 wide.
 			var w = _size.Width / _countX;
 			var h = _size.Height / _countY;

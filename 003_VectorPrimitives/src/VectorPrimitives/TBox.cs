@@ -82,7 +82,7 @@ namespace VectorPrimitives
         /// <summary>
         /// Устанавливает первоначальные параметры примитива.
         /// </summary>
-        public new virtual void Reset()
+        public override void Reset()
         {
             // The order matches CopyToInitial: position first, then size and parent.
             base.Reset();

@@ -73,7 +73,7 @@ namespace VectorPrimitives
 			this._initialIsSolid = _isSolid;
 			this._initialFillStyle = _fillStyle;
 		}
-		public virtual void Reset()
+		public override void Reset()
 		{
 			base.Reset();
 			this._fillColor = _initialFillColor;

@@ -40,7 +40,7 @@ namespace VectorPrimitives
 			base.CopyToInitial();
 			this._initialImage = _image;
 		}
-		public virtual void Reset()
+		public override void Reset()
 		{
 			base.Reset();
 			this._image = _initialImage;
@@ -70,9 +70,9 @@ namespace VectorPrimitives
 			// A null Image skips the picture, but the outline is still drawn.
 			if (_image != null)
 			{
-				_image.Draw(PABCSystem.PABCSystem.Trunc(_position.X), PABCSystem.PABCSystem.Trunc(_position.Y), PABCSystem.PABCSystem.Trunc(getRightX()), PABCSystem.PABCSystem.Trunc(getRightY()));
+				_image.Draw(PABCSystem.PABCSystem.Trunc(_position.X), PABCSystem.PABCSystem.Trunc(_position.Y), PABCSystem.PABCSystem.Trunc(_size.Width), PABCSystem.PABCSystem.Trunc(_size.Height));
 			}
-			Graphics.Rectangle(_position.X, _position.Y, getRightX(), getRightY());
+			Graphics.DrawRectangle(_position.X, _position.Y, getRightX(), getRightY());
 		}
 
 		protected internal TImage() : base()

@@ -93,8 +93,8 @@ namespace VectorPrimitives
         /// </summary>
         public virtual void Reset()
         {
-            // TBox and TRenderable hide Reset with new rather than overriding it, so a call
-            // through a TOrigin reference restores only the position.
+            // Derived shapes override Reset, so a call through a TOrigin reference restores
+            // every level.
             _position = _initialPosition;
         }
 

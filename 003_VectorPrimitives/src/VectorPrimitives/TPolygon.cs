@@ -48,7 +48,7 @@ namespace VectorPrimitives
 		public new TPolygon CloneAs()
 		{
 			var result = (TPolygon)(((TFillable)(this)).CloneAs());
-			result.Points = this._points;
+			result.Points = (Structures.TRelativePoint[])this._points?.Clone();
 			return result;
 		}
 		public new object Clone()
@@ -58,12 +58,12 @@ namespace VectorPrimitives
 		public override void CopyToInitial()
 		{
 			base.CopyToInitial();
-			this._initialPoints = _points;
+			this._initialPoints = (Structures.TRelativePoint[])_points?.Clone();
 		}
-		public virtual void Reset()
+		public override void Reset()
 		{
 			base.Reset();
-			this._points = _initialPoints;
+			this._points = (Structures.TRelativePoint[])_initialPoints?.Clone();
 		}
 		internal override void Draw()
 		{

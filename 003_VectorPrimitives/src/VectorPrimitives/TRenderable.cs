@@ -177,10 +177,8 @@ namespace VectorPrimitives
         /// <summary>
         /// Возвращает до первоначальных параметр примитива.
         /// </summary>
-        public new virtual void Reset()
+        public override void Reset()
         {
-            // Reset hides TBox.Reset with new, so through a TBox or TOrigin reference only the
-            // base fields are restored.
             base.Reset();
             _isVisible = _initialIsVisible;
             _borderColor = _initialBorderColor;

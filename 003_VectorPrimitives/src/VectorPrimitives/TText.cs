@@ -134,7 +134,7 @@ namespace VectorPrimitives
 			this._initialFontName = _fontName;
 			this._initialFontStyle = _fontStyle;
 		}
-		public virtual void Reset()
+		public override void Reset()
 		{
 			base.Reset();
 			this._textIsVisible = _initialTextIsVisible;

@@ -37,7 +37,7 @@ namespace VectorPrimitives
         /// <summary>
         /// Сброс
         /// </summary>
-        public virtual void Reset()
+        public override void Reset()
         {
             base.Reset();
             _image = _initialImage;
@@ -45,8 +45,14 @@ namespace VectorPrimitives
         public TImage CloneAs()
         {
             var clone = (TImage)base.CloneAs();
-            // The clone shares this Picture object with the original.
-            clone.Image = Image;
+            // The clone gets its own copy of the picture, as its initial one too, so a flip of
+            // one does not mirror the other.
+            if (Image != null)
+            {
+                clone.Image = new Picture(Image.Width, Image.Height);
+                Image.Draw(0, 0, clone.Image.graphics);
+                clone.CopyToInitial();
+            }
             return clone;
         }
         public new object Clone() => CloneAs();
