@@ -37,26 +37,20 @@ namespace ExtensionMethods
 			}
 
 		/// <summary>
-		/// True when any corner of either box lies inside the other. For example, (0,0)-(10,10) and
-		/// (5,5)-(15,15) share corner (10,10).
+		/// True when the boxes' spans meet on both axes, edges included. For example, (0,0)-(10,10)
+		/// and (5,5)-(15,15) meet, and so do two boxes crossed like a plus sign.
 		/// </summary>
 		public static bool IntersectsWith(TBox self, TBox target)
 			{
-			return IsIn(target, self.Position) || IsIn(target, TopRight(self)) || IsIn(target, BottomRight(self)) || IsIn(target, BottomLeft(self))
-				|| IsIn(self, target.Position) || IsIn(self, TopRight(target)) || IsIn(self, BottomRight(target)) || IsIn(self, BottomLeft(target));
+			return self.Position.X <= target.RightX && target.Position.X <= self.RightX
+				&& self.Position.Y <= target.RightY && target.Position.Y <= self.RightY;
 			}
 
 		public static void Swap(TBox self, TOrigin target)
 			{
 			Tuple<double, double, double, double> values = Tuple.Create(target.Position.X, target.Position.Y, self.Position.X, self.Position.Y);
-			TPoint selfPositionX = self.Position;
-			selfPositionX.X = values.Item1;
-			TPoint selfPositionY = self.Position;
-			selfPositionY.Y = values.Item2;
-			TPoint targetPositionX = target.Position;
-			targetPositionX.X = values.Item3;
-			TPoint targetPositionY = target.Position;
-			targetPositionY.Y = values.Item4;
+			self.Position = new TPoint(values.Item1, values.Item2);
+			target.Position = new TPoint(values.Item3, values.Item4);
 			}
 
 		static ExtensionMethods()

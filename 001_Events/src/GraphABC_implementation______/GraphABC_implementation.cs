@@ -91,13 +91,17 @@ namespace GraphABC_implementation______
 		public static void ResizeHelper()
 			{
 			System.Threading.Monitor.Enter(MainControl);
-			SmoothingMode m = FormGraphics.SmoothingMode;
+			try
+			{
+				SmoothingMode m = FormGraphics.SmoothingMode;
 			
-			Matrix back = FormGraphics.Transform;
-			FormGraphics = System.Drawing.Graphics.FromHwnd(MainControl.Handle);
-			FormGraphics.Transform = back;
-			FormGraphics.SmoothingMode = m;
-			System.Threading.Monitor.Exit(MainControl);
+				Matrix back = FormGraphics.Transform;
+				FormGraphics.Dispose();
+				FormGraphics = System.Drawing.Graphics.FromHwnd(MainControl.Handle);
+				FormGraphics.Transform = back;
+				FormGraphics.SmoothingMode = m;
+			}
+			finally { System.Threading.Monitor.Exit(MainControl); }
 			}
 
 		public static void ChangeFormPos(System.Int32 l, System.Int32 t)

@@ -57,10 +57,10 @@ namespace VectorPrimitives
     }
 
     /// <summary>
-    /// This hides the base Reset instead of overriding it, so a call through a TOrigin reference
-    /// restores only the position.
+    /// This overrides the base Reset, so a call through a TOrigin reference restores the size and
+    /// parent too.
     /// </summary>
-    public virtual void Reset()
+    public override void Reset()
     {
       base.Reset();
 

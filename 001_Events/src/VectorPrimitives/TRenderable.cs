@@ -75,7 +75,7 @@ namespace VectorPrimitives
       _initialBorderStyle = _borderStyle;
     }
     
-    public virtual void Reset()
+    public override void Reset()
     {
       base.Reset();
 
@@ -183,7 +183,7 @@ namespace VectorPrimitives
       _initialFillStyle = _fillStyle;
     }
     
-    public virtual void Reset()
+    public override void Reset()
     {
       base.Reset();
 
@@ -327,7 +327,7 @@ namespace VectorPrimitives
       _initialFontStyle = _fontStyle;
     }
     
-    public virtual void Reset()
+    public override void Reset()
     {
       base.Reset();
 
@@ -422,7 +422,7 @@ namespace VectorPrimitives
       _initialImage = _image;
     }
 
-    public virtual void Reset()
+    public override void Reset()
     {
       base.Reset();
 
@@ -459,10 +459,10 @@ namespace VectorPrimitives
 
       // If the picture is set to null, only the frame is drawn.
       if (_image != null)
-        _image.Draw((int)_position.X, (int)_position.Y, (int)getRightX(), (int)getRightY());
+        _image.Draw((int)_position.X, (int)_position.Y, (int)_size.Width, (int)_size.Height);
 
-      // The frame is drawn last so it stays on top of the picture.
-      Graphics.Rectangle(_position.X, _position.Y, getRightX(), getRightY());
+      // The frame is drawn last, unfilled, so it stays on top of the picture.
+      Graphics.DrawRectangle(_position.X, _position.Y, getRightX(), getRightY());
     }
   }
 
@@ -528,7 +528,7 @@ namespace VectorPrimitives
       _initialRule = _rule;
     }
     
-    public virtual void Reset()
+    public override void Reset()
     {
       base.Reset();
 
@@ -577,6 +577,8 @@ namespace VectorPrimitives
       if (_rule == null)
         throw new InvalidOperationException("Функция Rule не может быть nil.");
 
+      // The cell outlines take this board's border pen.
+      Prepare();
       (var imgWidth, var imgHeight) = (_size.Width / _countX, _size.Height / _countY);
       // i is the row along Y and j the column along X; for example 100×50 split into 10×10 cells
       // gives 10×5 each, and cell (2, 3) starts at (30, 10).
@@ -624,7 +626,7 @@ namespace VectorPrimitives
     {
       var result = (TPolygon)base.CloneAs();
 
-      result.Points = _points;
+      result.Points = (TRelativePoint[])_points?.Clone();
 
       return result;
     }
@@ -639,14 +641,14 @@ namespace VectorPrimitives
     {
       base.CopyToInitial();
 
-      _initialPoints = _points;
+      _initialPoints = (TRelativePoint[])_points?.Clone();
     }
 
-    public virtual void Reset()
+    public override void Reset()
     {
       base.Reset();
 
-      _points = _initialPoints;
+      _points = (TRelativePoint[])_initialPoints?.Clone();
     }
 
     internal override void Draw()
