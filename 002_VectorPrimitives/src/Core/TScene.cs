@@ -39,7 +39,7 @@ namespace Core
 			if (value && (_image == null))
 				throw new InvalidOperationException("Изображение Image не может быть nil на момент установки свойства ImageIsUsedInsteadColor в true. [Установите ссылку на изображение в Image.]");
 				
-			this.ImageIsUsedInsteadColor = value;
+			this._imageIsUsedInsteadColor = value;
 		}
 		
 	    public Color Background 
@@ -50,7 +50,7 @@ namespace Core
 	    public bool ImageIsUsedInsteadColor 
 		{ 
 			get { return _imageIsUsedInsteadColor; } 
-			set { _imageIsUsedInsteadColor = value; } 
+			set { setImageIsUsedInsteadColor(value); } 
 		}
 	    public Picture Image 
 		{ 

@@ -101,6 +101,7 @@ namespace GraphABC_implementation______
 			Matrix m = WindowGraphics.Transform;
 			// A fresh Graphics from the handle starts with default settings, so the saved
 			// transform and smoothing mode are copied back onto it.
+			WindowGraphics.Dispose();
 			WindowGraphics = System.Drawing.Graphics.FromHwnd(Canvas.Handle);
 			WindowGraphics.Transform = m;
 			WindowGraphics.SmoothingMode = s;

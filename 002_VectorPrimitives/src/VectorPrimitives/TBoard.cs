@@ -76,7 +76,7 @@ namespace VectorPrimitives
 			_initialCountY = _countY;
 			_initialRule = _rule;
 		}
-		public virtual void Reset() 
+		public override void Reset() 
 		{ 
 			base.Reset();
 
@@ -119,6 +119,8 @@ namespace VectorPrimitives
 			if (_rule == null)
 				throw new InvalidOperationException("Функция Rule не может быть nil.");
 			
+			// The cell outlines take this board's border pen.
+			Prepare();
 			// The cell size is the box size divided by the count. For example, Width 200 and
 			// CountX 10 give cells 20 wide. A count of zero gives infinite cell sizes and no cells
 			// are drawn.

@@ -68,10 +68,10 @@ namespace VectorPrimitives
 			_initialParent = _parent;
 		}
 		/// <summary>
-		/// Declared virtual and not override, so this hides TOrigin.Reset. A call made through a
-		/// TOrigin reference runs only the base Reset and leaves size and parent as they are.
+		/// This overrides TOrigin.Reset, so a call made through a TOrigin reference also restores
+		/// size and parent.
 		/// </summary>
-		public virtual void Reset() 
+		public override void Reset() 
 		{ 
 			base.Reset();
 			_size = _initialSize; 

@@ -67,7 +67,7 @@ namespace VectorPrimitives
 			_initialIsSolid = _isSolid;
 			_initialFillStyle = _fillStyle;
 		}
-		public virtual void Reset() 
+		public override void Reset() 
 		{ 
 			base.Reset();
 			_fillColor = _initialFillColor;

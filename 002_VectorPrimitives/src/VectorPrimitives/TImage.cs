@@ -38,7 +38,7 @@ namespace VectorPrimitives
 			base.CopyToInitial();
 			_initialImage = _image;
 		}
-		public virtual void Reset() 
+		public override void Reset() 
 		{ 
 			base.Reset();
 			_image = _initialImage; 

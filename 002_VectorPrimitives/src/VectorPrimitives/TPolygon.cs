@@ -23,12 +23,12 @@ namespace VectorPrimitives
 		public override void CopyToInitial() 
 		{ 
 			base.CopyToInitial();
-			_initialPoints = _points;
+			_initialPoints = (TRelativePoint[])_points?.Clone();
 		}
-		public virtual void Reset() 
+		public override void Reset() 
 		{ 
 			base.Reset();
-			_points = _initialPoints; 
+			_points = (TRelativePoint[])_initialPoints?.Clone(); 
 		}
 		public TPolygon(TRelativePoint[] points_, TPoint position_, TSizeF size_)
 			: base(position_, size_)
@@ -42,7 +42,7 @@ namespace VectorPrimitives
 		{
 			var pl = (TPolygon)((TFillable)this).CloneAs();
 			
-				pl.Points = _points;
+				pl.Points = (TRelativePoint[])_points?.Clone();
 				
 			return pl;
 		}

@@ -73,10 +73,10 @@ namespace VectorPrimitives
 			_initialBorderStyle = _borderStyle;
 		}
 		/// <summary>
-		/// This also hides the parent Reset rather than overriding it, so which Reset runs depends
-		/// on the static type of the reference.
+		/// This also overrides the parent Reset, so the same Reset runs whatever the static type of
+		/// the reference.
 		/// </summary>
-		public virtual void Reset() 
+		public override void Reset() 
 		{ 
 			base.Reset();
 			_isVisible = _initialIsVisible;

@@ -106,7 +106,7 @@ namespace VectorPrimitives
 			_initialFontName = _fontName;
 			_initialFontStyle = _fontStyle;
 		}
-		public virtual void Reset() 
+		public override void Reset() 
 		{ 
 			base.Reset();
 			_textIsVisible = _initialTextIsVisible;
