@@ -32,19 +32,15 @@ namespace ExtensionMethods
         }
 
         /// <summary>
-        /// Reports overlap when any corner of either box lies inside the other box. Testing both
-        /// directions also catches one box sitting wholly inside the other.
+        /// Reports overlap when the boxes' spans meet on both axes, edges included. That also
+        /// catches a cross, where no corner of either box lies inside the other.
         /// </summary>
         public static bool IntersectsWith(VectorPrimitives.TBox self, VectorPrimitives.TBox target)
         {
-            return IsIn(target, self.Position)
-                || IsIn(target, TopRight(self))
-                || IsIn(target, BottomRight(self))
-                || IsIn(target, BottomLeft(self))
-                || IsIn(self, target.Position)
-                || IsIn(self, TopRight(target))
-                || IsIn(self, BottomRight(target))
-                || IsIn(self, BottomLeft(target));
+            return self.Position.X <= target.RightX
+                && target.Position.X <= self.RightX
+                && self.Position.Y <= target.RightY
+                && target.Position.Y <= self.RightY;
         }
 
         /// <summary>
@@ -54,14 +50,8 @@ namespace ExtensionMethods
         public static void Swap(VectorPrimitives.TBox self, VectorPrimitives.TOrigin target)
         {
             Tuple<double, double, double, double> positions = Tuple.Create(target.Position.X, target.Position.Y, self.Position.X, self.Position.Y);
-            Structures.TPoint selfPointX = self.Position;
-            selfPointX.X = positions.Item1;
-            Structures.TPoint selfPointY = self.Position;
-            selfPointY.Y = positions.Item2;
-            Structures.TPoint targetPointX = target.Position;
-            targetPointX.X = positions.Item3;
-            Structures.TPoint targetPointY = target.Position;
-            targetPointY.Y = positions.Item4;
+            self.Position = new Structures.TPoint(positions.Item1, positions.Item2);
+            target.Position = new Structures.TPoint(positions.Item3, positions.Item4);
         }
     }
 

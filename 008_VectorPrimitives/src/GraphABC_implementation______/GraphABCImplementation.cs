@@ -69,12 +69,16 @@ namespace GraphABC_implementation______
             // smoothing are saved and reapplied. Locking DrawControl keeps code that uses the same
             // lock from drawing through MainGraphics while it is being replaced.
             Monitor.Enter(DrawControl);
-            System.Drawing.Drawing2D.SmoothingMode smoothingMode = MainGraphics.SmoothingMode;
-            System.Drawing.Drawing2D.Matrix transform = MainGraphics.Transform;
-            MainGraphics = System.Drawing.Graphics.FromHwnd(DrawControl.Handle);
-            MainGraphics.Transform = transform;
-            MainGraphics.SmoothingMode = smoothingMode;
-            Monitor.Exit(DrawControl);
+            try
+            {
+                System.Drawing.Drawing2D.SmoothingMode smoothingMode = MainGraphics.SmoothingMode;
+                System.Drawing.Drawing2D.Matrix transform = MainGraphics.Transform;
+                MainGraphics.Dispose();
+                MainGraphics = System.Drawing.Graphics.FromHwnd(DrawControl.Handle);
+                MainGraphics.Transform = transform;
+                MainGraphics.SmoothingMode = smoothingMode;
+            }
+            finally { Monitor.Exit(DrawControl); }
         }
 
         public static void ChangeFormPos(int l, int t)

@@ -70,6 +70,11 @@ namespace Graphics
             GraphABC.GraphABC.Rectangle(PABCSystem.PABCSystem.Round(x1), PABCSystem.PABCSystem.Round(y1), PABCSystem.PABCSystem.Round(x2), PABCSystem.PABCSystem.Round(y2));
         }
 
+        public static void DrawRectangle(double x1, double y1, double x2, double y2)
+        {
+            GraphABC.GraphABC.DrawRectangle(PABCSystem.PABCSystem.Round(x1), PABCSystem.PABCSystem.Round(y1), PABCSystem.PABCSystem.Round(x2), PABCSystem.PABCSystem.Round(y2));
+        }
+
         public static void Ellipse(double x1, double y1, double x2, double y2)
         {
             GraphABC.GraphABC.Ellipse(PABCSystem.PABCSystem.Round(x1), PABCSystem.PABCSystem.Round(y1), PABCSystem.PABCSystem.Round(x2), PABCSystem.PABCSystem.Round(y2));

@@ -62,7 +62,7 @@ namespace VectorPrimitives
       _initialIsSolid = _isSolid;
       _initialFillStyle = _fillStyle;
     }
-    public virtual void Reset()
+    public override void Reset()
     {
       base.Reset();
       _fillColor = _initialFillColor;
@@ -234,7 +234,7 @@ namespace VectorPrimitives
       _initialFontName = _fontName;
       _initialFontStyle = _fontStyle;
     }
-    public virtual void Reset()
+    public override void Reset()
     {
       base.Reset();
       _textIsVisible = _initialTextIsVisible;
@@ -336,7 +336,7 @@ namespace VectorPrimitives
       base.CopyToInitial();
       _initialImage = _image;
     }
-    public virtual void Reset()
+    public override void Reset()
     {
       base.Reset();
       _image = _initialImage;
@@ -370,8 +370,8 @@ namespace VectorPrimitives
     internal override void Draw()
     {
       Prepare();
-      if (_image != null) _image.Draw(PABCSystem.PABCSystem.Trunc(_position.X), PABCSystem.PABCSystem.Trunc(_position.Y), PABCSystem.PABCSystem.Trunc(getRightX()), PABCSystem.PABCSystem.Trunc(getRightY()));
-      Graphics.Graphics.Rectangle(_position.X, _position.Y, getRightX(), getRightY());
+      if (_image != null) _image.Draw(PABCSystem.PABCSystem.Trunc(_position.X), PABCSystem.PABCSystem.Trunc(_position.Y), PABCSystem.PABCSystem.Trunc(_size.Width), PABCSystem.PABCSystem.Trunc(_size.Height));
+      Graphics.Graphics.DrawRectangle(_position.X, _position.Y, getRightX(), getRightY());
     }
     protected internal TImage() => InitImage();
   }
@@ -453,7 +453,7 @@ namespace VectorPrimitives
       _initialCountY = _countY;
       _initialRule = _rule;
     }
-    public virtual void Reset()
+    public override void Reset()
     {
       base.Reset();
       _styles = _initialStyles;
@@ -494,6 +494,8 @@ namespace VectorPrimitives
     internal override void Draw()
     {
       if (_rule == null) throw new System.InvalidOperationException("Функция Rule не может быть nil.");
+      // The cell outlines take this board's border pen.
+      Prepare();
       // Example: a width of 200 with CountX 10 gives cells 20 wide. With a zero count no cell is
       // drawn, because the loop runs zero times.
       double cellWidth = _size.Width / _countX;
@@ -538,12 +540,12 @@ namespace VectorPrimitives
       CopyToInitial();
     }
     /// <summary>
-    /// The clone shares the same Points array. Editing one point moves both polygons.
+    /// The clone gets its own copy of the Points array. Editing one point moves only that polygon.
     /// </summary>
     public TPolygon CloneAs()
     {
       TPolygon clone = (TPolygon)base.CloneAs();
-      clone.Points = _points;
+      clone.Points = (Structures.TRelativePoint[])_points?.Clone();
       return clone;
     }
     public object Clone()
@@ -552,17 +554,17 @@ namespace VectorPrimitives
       return clone;
     }
     /// <summary>
-    /// Stores the array reference only. Later edits to the array's elements survive Reset.
+    /// Stores a copy of the array. Later edits to the array's elements are undone by Reset.
     /// </summary>
     public override void CopyToInitial()
     {
       base.CopyToInitial();
-      _initialPoints = _points;
+      _initialPoints = (Structures.TRelativePoint[])_points?.Clone();
     }
-    public virtual void Reset()
+    public override void Reset()
     {
       base.Reset();
-      _points = _initialPoints;
+      _points = (Structures.TRelativePoint[])_initialPoints?.Clone();
     }
     /// <summary>
     /// Points are percentages of the box from the position to getRightX/getRightY. Example:
@@ -728,7 +730,7 @@ namespace Core
     internal void setImageIsUsedInsteadColor(bool value)
     {
       if (value && _image == null) throw new System.InvalidOperationException("Изображение Image не может быть nil на момент установки свойства ImageIsUsedInsteadColor в true. [Установите ссылку на изображение в Image.]");
-      ImageIsUsedInsteadColor = value;
+      _imageIsUsedInsteadColor = value;
     }
     public System.Drawing.Color Background
     {
@@ -749,7 +751,7 @@ namespace Core
       }
       set
       {
-        _imageIsUsedInsteadColor = value;
+        setImageIsUsedInsteadColor(value);
       }
     }
     public GraphABC.Picture Image
@@ -1005,10 +1007,12 @@ namespace Core
           if (PredrawHandler != null) PredrawHandler.Invoke();
           _currentScene.Draw();
           // Mouse handlers are fed from the values last stored by SaveMouseData, not from the raw
-          // callbacks. They fire once per frame with whatever position and button were saved last.
+          // callbacks. They fire once per frame with whatever position and button were saved last;
+          // the button is then cleared, so a click fires down and up once.
           MouseDown(_x, _y, _mb);
           MouseUp(_x, _y, _mb);
           MouseMove(_x, _y, _mb);
+          _mb = 0;
           if (PostdrawHandler != null) PostdrawHandler.Invoke();
           GraphABC.GraphABC.Redraw();
         }
