@@ -86,7 +86,7 @@ namespace Core
         }
         /// <summary>
         /// A button value of 0 means no button, so no event is raised. Run passes the same saved
-        /// button to both MouseDown and MouseUp, so while it is non-zero both fire every frame.
+        /// button to both MouseDown and MouseUp, then clears it, so a click fires each once.
         /// </summary>
         internal static void MouseDown(int x, int y, int mb)
         {
@@ -140,6 +140,7 @@ namespace Core
                     MouseDown(_x, _y, _mb);
                     MouseUp(_x, _y, _mb);
                     MouseMove(_x, _y, _mb);
+                    _mb = 0;
                     if (_onPostdraw != null) _onPostdraw();
                     GraphABC.GraphABC.Redraw();
                 }

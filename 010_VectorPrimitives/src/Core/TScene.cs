@@ -31,10 +31,10 @@ namespace Core
         {
             if (value && _image == null) 
                 throw new InvalidOperationException("Изображение Image не может быть nil на момент установки свойства ImageIsUsedInsteadColor в true. [Установите ссылку на изображение в Image.]");
-            ImageIsUsedInsteadColor = value;
+            _imageIsUsedInsteadColor = value;
         }
         public Color Background { get => _background; set => _background = value; }
-        public bool ImageIsUsedInsteadColor { get => _imageIsUsedInsteadColor; set => _imageIsUsedInsteadColor = value; }
+        public bool ImageIsUsedInsteadColor { get => _imageIsUsedInsteadColor; set => setImageIsUsedInsteadColor(value); }
         public Picture Image { get => _image; set => _image = value; }
         public TScene(Color background_)
         {

@@ -44,7 +44,7 @@ namespace VectorPrimitives
             return rs;
         }
 
-        public virtual void Reset()
+        public override void Reset()
         {
             base.Reset();
 
@@ -56,8 +56,8 @@ namespace VectorPrimitives
             Prepare();
             // The picture is skipped when it is null. The frame is drawn afterwards so it outlines
             // the picture.
-            if (_image != null) _image.Draw(PABCSystem.PABCSystem.Trunc(_position.X), PABCSystem.PABCSystem.Trunc(_position.Y), PABCSystem.PABCSystem.Trunc(getRightX()), PABCSystem.PABCSystem.Trunc(getRightY()));
-            Graphics.Graphics.Rectangle(_position.X, _position.Y, getRightX(), getRightY());
+            if (_image != null) _image.Draw(PABCSystem.PABCSystem.Trunc(_position.X), PABCSystem.PABCSystem.Trunc(_position.Y), PABCSystem.PABCSystem.Trunc(_size.Width), PABCSystem.PABCSystem.Trunc(_size.Height));
+            Graphics.Graphics.DrawRectangle(_position.X, _position.Y, getRightX(), getRightY());
         }
 
         protected internal TImage()

@@ -25,9 +25,8 @@ namespace VectorPrimitives
         {
             base.CopyToInitial();
             
-            // The same array is kept, so changing elements of Points also changes what Reset
-            // restores. Assign a new array to get a separate state.
-            _initialPoints = _points;
+            // A copy is kept, so changing elements of Points does not change what Reset restores.
+            _initialPoints = (TRelativePoint[])_points?.Clone();
         }
         public TRelativePoint[] Points { get => _points; set => _points = value; }
         public TPolygon(TRelativePoint[] points_, TPoint position_, TSizeF size_) : base(position_, size_)
@@ -43,17 +42,17 @@ namespace VectorPrimitives
         {
             var rs = (TPolygon)base.CloneAs();
             
-            // The clone shares the vertex array with the source.
-            rs.Points = _points;
+            // The clone gets its own copy of the vertex array.
+            rs.Points = (TRelativePoint[])_points?.Clone();
 
             return rs;
         }
 
-        public virtual void Reset()
+        public override void Reset()
         {
             base.Reset();
             
-            _points = _initialPoints;
+            _points = (TRelativePoint[])_initialPoints?.Clone();
         }
 
         internal override void Draw()

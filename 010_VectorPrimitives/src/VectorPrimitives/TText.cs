@@ -108,7 +108,7 @@ namespace VectorPrimitives
         /// <summary>
         /// Restores the values saved by the most recent CopyToInitial.
         /// </summary>
-        public virtual void Reset()
+        public override void Reset()
         {
             base.Reset();
             
