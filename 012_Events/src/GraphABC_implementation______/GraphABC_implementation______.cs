@@ -88,6 +88,7 @@ namespace GraphABC_implementation______
             // both are saved here and copied onto the new one.
             System.Drawing.Drawing2D.SmoothingMode SM1 = graphics.SmoothingMode;
             System.Drawing.Drawing2D.Matrix M1 = graphics.Transform;
+            graphics.Dispose();
             graphics = System.Drawing.Graphics.FromHwnd(canvas.Handle);
             graphics.Transform = M1;
             graphics.SmoothingMode = SM1;
