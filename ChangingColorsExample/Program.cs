@@ -30,18 +30,16 @@ namespace ChangingColorsExample
     {
       // Exchanges the two entries of Colors in place on every mouse press, so a second click
       // restores the original order.
-      PABCSystem.PABCSystem.Swap<Styles.TStyle>(ref Colors[0], ref Colors[1]);
+      PABCSystem.PABCSystem.Swap(ref Colors[0], ref Colors[1]);
     }
     public static int ComputeParity(int row, int column)
     {
-      int x = row;
-      int y = column;
       // Gives 0 or 1 for non-negative row and column, e.g. row 2, column 3 gives 5 % 2 = 1; a
       // negative odd sum would give -1.
-      return (x + y) % 2;
+      return (row + column) % 2;
     }
     public static void CreateBoard()
-    { Structures.TPoint origin = new Structures.TPoint(10.0, 10.0); origin.ResetCoordinates(); Structures.TPoint position = origin; Structures.TSizeF size = new Structures.TSizeF(200.0, 200.0); size.ResetDimensions(); Board = new VectorPrimitives.TBoard(position, size); Board.Styles = Colors; Board.Rule = new System.Func<int, int, int>(ComputeParity); Core.Core.Scene.Add(Board); Core.TCore.OnMouseDown += new Events.TMouseEventHandler(ChangeColors); }
+    { Structures.TPoint origin = new Structures.TPoint(10.0, 10.0); origin.ResetCoordinates(); Structures.TSizeF size = new Structures.TSizeF(200.0, 200.0); size.ResetDimensions(); Board = new VectorPrimitives.TBoard(origin, size); Board.Styles = Colors; Board.Rule = ComputeParity; Core.Core.Scene.Add(Board); Core.TCore.OnMouseDown += ChangeColors; }
     /// <summary>
     /// The isInitialized flag makes repeated calls do nothing.
     /// </summary>

@@ -19,54 +19,45 @@ namespace ChessBoardExample
     /// </summary>
     public static int CellStyleIndex(int a, int b)
     {
-      int num = a;
-      int num2 = b;
-      return (num + num2) % 2;
+      return (a + b) % 2;
     }
 
     public static void CreateBoard()
     {
-      VectorPrimitives.TBoard tBoard;
-      Structures.TPoint a = new Structures.TPoint(10.0, 10.0);
-      a.ResetCoordinates();
-      Structures.TPoint i = a;
-      Structures.TSizeF num = new Structures.TSizeF(200.0, 200.0);
-      num.ResetDimensions();
-      tBoard = new VectorPrimitives.TBoard(i, num);
-      VectorPrimitives.TBoard tBoard2 = tBoard;
+      Structures.TPoint position = new Structures.TPoint(10.0, 10.0);
+      position.ResetCoordinates();
+      Structures.TSizeF size = new Structures.TSizeF(200.0, 200.0);
+      size.ResetDimensions();
+      VectorPrimitives.TBoard board = new VectorPrimitives.TBoard(position, size);
 
       // With no existing array the count stays 0, so the loop below visits both slots.
-      int num2 = 0;
+      int oldLength = 0;
       if (BoardStyles != null)
-        num2 = BoardStyles.Length;
+        oldLength = BoardStyles.Length;
 
-      ref Styles.TStyle[] reference = ref BoardStyles;
-      
-      const int c = 2;
+      const int count = 2;
       // Resizing keeps existing entries and cuts any beyond two. Only slots from the old length up
       // to two go through the loop.
-      Array.Resize(ref reference, c);
+      Array.Resize(ref BoardStyles, count);
 
-      while (num2 < c)
+      while (oldLength < count)
       {
-        BoardStyles[num2].InitializeStyle();
-        num2++;
+        BoardStyles[oldLength].InitializeStyle();
+        oldLength++;
       }
 
       // Slot 0 is red and slot 1 is yellow, matching the 0 and 1 results of CellStyleIndex.
-      ref Styles.TStyle reference2 = ref BoardStyles[0];
-      Styles.TStyle tStyle = new Styles.TStyle(Color.Red);
-      tStyle.InitializeStyle();
-      reference2 = tStyle;
+      Styles.TStyle red = new Styles.TStyle(Color.Red);
+      red.InitializeStyle();
+      BoardStyles[0] = red;
 
-      ref Styles.TStyle reference3 = ref BoardStyles[1];
-      Styles.TStyle tStyle2 = new Styles.TStyle(Color.Yellow);
-      tStyle2.InitializeStyle();
-      reference3 = tStyle2;
+      Styles.TStyle yellow = new Styles.TStyle(Color.Yellow);
+      yellow.InitializeStyle();
+      BoardStyles[1] = yellow;
 
-      tBoard2.Styles = PABCSystem.PABCSystem.Arr(BoardStyles);
-      tBoard.Rule = new Func<int, int, int>(CellStyleIndex);
-      Core.Core.Scene.Add(tBoard);
+      board.Styles = PABCSystem.PABCSystem.Arr(BoardStyles);
+      board.Rule = CellStyleIndex;
+      Core.Core.Scene.Add(board);
     }
 
     public static void InitializeModules()

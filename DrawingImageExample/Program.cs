@@ -41,13 +41,13 @@ namespace DrawingImageExample
       GraphABC_implementation______.GraphABC_implementation______.DoNothing();
       PABCSystem_implementation______.PABCSystem_implementation______.__FinalizeModule__();
     }
-    public static bool __Initialized = false;
+    public static bool Initialized = false;
     public static void DefInit()
     {
       // The flag makes module setup run once, even if DefInit is called again.
-      if (!__Initialized)
+      if (!Initialized)
       {
-        __Initialized = true;
+        Initialized = true;
         PABCSystem.PABCSystem.IsConsoleApplication = false; 
         PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
         PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");

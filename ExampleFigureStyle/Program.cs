@@ -34,7 +34,7 @@ namespace ExampleFigureStyle
         
         public static void Створити()
         {
-            var N = 5;
+            const int N = 5;
             var OldLength = A == null ? 0 : A.Length;
             Array.Resize(ref A, N);
             
@@ -44,21 +44,17 @@ namespace ExampleFigureStyle
                 A[I] = new TRelativePoint();
             
             // These four points are the side midpoints of a 100×100 box and form the diamond.
-            var T = new Tuple<int, int>(50, 0);
-            A[0].X = T.Item1;
-            A[0].Y = T.Item2;
+            A[0].X = 50;
+            A[0].Y = 0;
             
-            var T1 = new Tuple<int, int>(100, 50);
-            A[1].X = T1.Item1;
-            A[1].Y = T1.Item2;
+            A[1].X = 100;
+            A[1].Y = 50;
             
-            var T2 = new Tuple<int, int>(50, 100);
-            A[2].X = T2.Item1;
-            A[2].Y = T2.Item2;
+            A[2].X = 50;
+            A[2].Y = 100;
             
-            var T3 = new Tuple<int, int>(0, 50);
-            A[3].X = T3.Item1;
-            A[3].Y = T3.Item2;
+            A[3].X = 0;
+            A[3].Y = 50;
             
             P = new TPolygon(A, new TPoint(200, 200), new TSizeF(100, 100));
             P.BorderColor = Color.Orange;

@@ -34,16 +34,11 @@ namespace ExamplePolygon
     
     public static void ChangeSize(object sender, Events.TMouseEventArgs e)
     {
-      VectorPrimitives.TPolygon polygon = P;
       // The size runs from the polygon's position to the pointer, so the far corner follows the
       // mouse: position (200, 200) and pointer (350, 260) give a size of 150 by 60.
-      double width = e.X - P.Position.X;
-      double mouseY = e.Y;
-      Structures.TPoint position = P.Position;
-      double height = mouseY - position.Y;
-      Structures.TSizeF size = new Structures.TSizeF(width, height);
+      Structures.TSizeF size = new Structures.TSizeF(e.X - P.Position.X, e.Y - P.Position.Y);
       size.ResetDimensions();
-      polygon.Size = size;
+      P.Size = size;
     }
     
     public static void MainBody()
@@ -51,40 +46,32 @@ namespace ExamplePolygon
       int index = 0;
       if (A != null)
         index = A.Length;
-      // Only elements from the old length onward go through dw(), so existing entries are kept;
-      // the fifth element gets no coordinates below.
-      Array.Resize<Structures.TRelativePoint>(ref A, 5);
-      while (true)
+      // Only elements from the old length onward go through ResetRelativePoint, so existing
+      // entries are kept; the fifth element gets no coordinates below.
+      Array.Resize(ref A, 5);
+      while (index < A.Length)
       {
-        if (index >= A.Length)
-          break;
         A[index].ResetRelativePoint();
-        index = index + 1;
+        index++;
       }
       // The four corners sit in a 100 by 100 box and form a diamond.
-      Tuple<int,int> top = Tuple.Create<int,int>(50, 0);
-      A[0].X = top.Item1;
-      A[0].Y = top.Item2;
-      Tuple<int,int> right = Tuple.Create<int,int>(100, 50);
-      A[1].X = right.Item1;
-      A[1].Y = right.Item2;
-      Tuple<int,int> bottom = Tuple.Create<int,int>(50, 100);
-      A[2].X = bottom.Item1;
-      A[2].Y = bottom.Item2;
-      Tuple<int,int> left = Tuple.Create<int,int>(0, 50);
-      A[3].X = left.Item1;
-      A[3].Y = left.Item2;
-      var points = A;
+      A[0].X = 50;
+      A[0].Y = 0;
+      A[1].X = 100;
+      A[1].Y = 50;
+      A[2].X = 50;
+      A[2].Y = 100;
+      A[3].X = 0;
+      A[3].Y = 50;
       Structures.TPoint position = new Structures.TPoint(200d, 200d);
       position.ResetCoordinates();
-      var origin = position;
       Structures.TSizeF size = new Structures.TSizeF(100d, 100d);
       size.ResetDimensions();
-      P = new VectorPrimitives.TPolygon(points, origin, size);
+      P = new VectorPrimitives.TPolygon(A, position, size);
       P.FillColor = System.Drawing.Color.Red;
       Core.Core.Scene.Add(P);
       // Subscribed only after P is assigned, so ChangeSize has a polygon to resize.
-      Core.TCore.OnMouseMove += new Events.TMouseEventHandler(ChangeSize);
+      Core.TCore.OnMouseMove += ChangeSize;
     }
     
     public static void InitializeUnits()

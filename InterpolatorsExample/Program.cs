@@ -31,47 +31,39 @@ namespace InterpolatorsExample
 
     public static void DrawCurve(object sender, TMouseEventArgs e)
     {
-      TPathInterpolator cont = InterpolatorVisualizer.Interpolator;
       TPoint p = new TPoint(e.X, e.Y);
       p.ResetCoordinates();
       // Each mouse move replaces the end point, so the path always runs from its fixed start to
       // the latest pointer position.
-      cont.Second = p;
+      InterpolatorVisualizer.Interpolator.Second = p;
     }
 
     public static double Identity(double x)
     {
-      double x1 = x;
-      return x1;
+      return x;
     }
 
     public static double Sine(double x)
     {
-      double x1 = x;
-      return PABCSystem.PABCSystem.Sin(x1);
+      return PABCSystem.PABCSystem.Sin(x);
     }
 
     public static void CreateScene()
     {
-      Tuple<TInterpolator, TInterpolator> _ = Tuple.Create(
-new TInterpolator(Identity, 0, 100, 50),
-new TInterpolator(Sine, 0, (2.0 * 3.1415926535897931), 50));
-      TInterpolator InterpolatorZ = _.Item1;
-      TInterpolator InterpolatorT = _.Item2;
-      InterpolatorZ.HighY = 100;
-      InterpolatorT.LowY = 0.5;
-      TPoint RV = new TPoint(100, 100);
-      RV.ResetCoordinates();
-      TPoint ZT = RV;
-      TSizeF RV1 = new TSizeF(300, 300);
-      RV1.ResetDimensions();
-      InterpolatorVisualizer = new TPathVisualizer(ZT, RV1);
-      TPoint RV2 = new TPoint(100, 100);
-      RV2.ResetCoordinates();
-      TPoint zt = RV2;
-      TPoint RV3 = new TPoint(300, 300);
-      RV3.ResetCoordinates();
-      InterpolatorVisualizer.Interpolator = new TPathInterpolator(zt, RV3, InterpolatorZ, InterpolatorT);
+      TInterpolator interpolatorX = new TInterpolator(Identity, 0, 100, Subdivisions);
+      TInterpolator interpolatorY = new TInterpolator(Sine, 0, 2.0 * Math.PI, Subdivisions);
+      interpolatorX.HighY = 100;
+      interpolatorY.LowY = 0.5;
+      TPoint position = new TPoint(100, 100);
+      position.ResetCoordinates();
+      TSizeF size = new TSizeF(300, 300);
+      size.ResetDimensions();
+      InterpolatorVisualizer = new TPathVisualizer(position, size);
+      TPoint first = new TPoint(100, 100);
+      first.ResetCoordinates();
+      TPoint second = new TPoint(300, 300);
+      second.ResetCoordinates();
+      InterpolatorVisualizer.Interpolator = new TPathInterpolator(first, second, interpolatorX, interpolatorY);
       Core.Core.Scene.Add(InterpolatorVisualizer);
       // DrawCurve reads InterpolatorVisualizer.Interpolator, so the handler is attached only after
       // both are assigned.

@@ -12,7 +12,7 @@ namespace MovingObjectExample{
 public class Program{
 public const int Speed = 20;
 public static VectorPrimitives.TEllipseText R;
-public static bool __initialized = false;
+public static bool Initialized = false;
 
 [STAThread]
 public static void Main()
@@ -26,9 +26,9 @@ PABCSystem_implementation______.PABCSystem_implementation______.__FinalizeModule
 
 public static void Move(object sender, Events.TKeyboardEventArgs e)
 {
-// The step is converted through ToRelative, so on-screen distance follows the display's
-// resolution.
-var d = Core.Core.ToRelative(20);
+// The step is scaled through ToRelative by the frame time, so Speed is a distance per second
+// whatever the frame rate.
+var d = Core.Core.ToRelative(Speed);
 // Only the uppercase characters W, A, S and D move the circle; any other key leaves it in place.
 switch (e.Key){
 // Y grows downward on screen, so moving up subtracts d.
@@ -51,9 +51,9 @@ Core.TCore.OnKeyDown += Move;
 public static void Initialize()
 {
 	// The flag makes repeated calls do nothing, so module initialization runs only once.
-	if (!__initialized)
+	if (!Initialized)
 	{
-		__initialized = true;
+		Initialized = true;
 		PABCSystem.PABCSystem.IsConsoleApplication = false;
 		PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru"); PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
 		PABCSystem_implementation______.PABCSystem_implementation______.__InitModule__();

@@ -44,17 +44,15 @@ namespace Testing
 		
 		public static void CloseApplication(Object sender, TMouseEventArgs e)
 		{
-			bool close = false;
 			// Clicks count only while the main scene is shown, since R1 is added only to that
 			// scene.
 			if (object.ReferenceEquals(TCore.CurrentScene, Core.Core.Scene))
 			{
 				var point = new TPoint(e.X, e.Y);
 				point.ResetCoordinates();
-				close = ExtensionMethods.ExtensionMethods.IsIn(R1, point);
+				if (ExtensionMethods.ExtensionMethods.IsIn(R1, point))
+					Halt();
 			}
-			if (close)
-				Halt();
 		}
 		
 		public static void RunProgram()
@@ -65,20 +63,17 @@ namespace Testing
 			position1.ResetCoordinates();
 			var size1 = new TSizeF(100, 100);
 			size1.ResetDimensions();
-			var first = new TEllipseText(position1, size1);
 			var position2 = new TPoint(100, 100);
 			position2.ResetCoordinates();
 			var size2 = new TSizeF(100, 100);
 			size2.ResetDimensions();
 			// Both ellipses share position (100, 100) and size 100×100. They do not overlap on
 			// screen because each sits on its own scene.
-			var tu = Tuple.Create(first, new TEllipseText(position2, size2));
-			R1 = tu.Item1;
-			R2 = tu.Item2;
+			R1 = new TEllipseText(position1, size1);
+			R2 = new TEllipseText(position2, size2);
 			
-			var tu1 = Tuple.Create('1', '2');
-			R1.TextString = tu1.Item1.ToString();
-			R2.TextString = tu1.Item2.ToString();
+			R1.TextString = "1";
+			R2.TextString = "2";
 			Core.Core.Scene.Add(R1);
 			SecondScene.Add(R2);
 			// Handlers are attached last, after both scenes hold their ellipses.

@@ -99,16 +99,16 @@ namespace Core
         /// </summary>
         internal static Events.MouseButtonStateEnum FromMb(bool pressed, int mb)
         {
-            Events.MouseButtonStateEnum reResult = Events.MouseButtonStateEnum.MouseNone;
+            Events.MouseButtonStateEnum result = Events.MouseButtonStateEnum.MouseNone;
             if (pressed)
             {
                 switch (mb)
                 {
                     case 1:
-                        reResult = Events.MouseButtonStateEnum.MouseLeftPressed;
+                        result = Events.MouseButtonStateEnum.MouseLeftPressed;
                         break;
                     case 2:
-                        reResult = Events.MouseButtonStateEnum.MouseRightPressed;
+                        result = Events.MouseButtonStateEnum.MouseRightPressed;
                         break;
                 }
             }
@@ -117,15 +117,15 @@ namespace Core
                 switch (mb)
                 {
                     case 1:
-                        reResult = Events.MouseButtonStateEnum.MouseLeftReleased;
+                        result = Events.MouseButtonStateEnum.MouseLeftReleased;
                         break;
                     case 2:
-                        reResult = Events.MouseButtonStateEnum.MouseRightReleased;
+                        result = Events.MouseButtonStateEnum.MouseRightReleased;
                         break;
                 }
             }
 
-            return reResult;
+            return result;
         }
 
         /// <summary>

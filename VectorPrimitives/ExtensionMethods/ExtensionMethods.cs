@@ -43,9 +43,9 @@ namespace ExtensionMethods
 
         public static void Swap(VectorPrimitives.TBox self, VectorPrimitives.TOrigin target)
         {
-            var temp = Tuple.Create(target.Position.X, target.Position.Y, self.Position.X, self.Position.Y);
-            self.Position = new Structures.TPoint(temp.Item1, temp.Item2);
-            target.Position = new Structures.TPoint(temp.Item3, temp.Item4);
+            var position = self.Position;
+            self.Position = target.Position;
+            target.Position = position;
         }
 
         static ExtensionMethods()

@@ -15,18 +15,15 @@ namespace FP
 		/// </summary>
 		public static Structures.TSize Sz(int width_, int height_)
 		{ 
-			Structures.TSize result = new Structures.TSize(width_, height_);
-			return result;
+			return new Structures.TSize(width_, height_);
 		} // #end Sz
 		public static Structures.TSizeF SzF(double width_, double height_)
 		{ 
-			Structures.TSizeF result = new Structures.TSizeF(width_, height_);
-			return result;
+			return new Structures.TSizeF(width_, height_);
 		} // #end SzF
 		public static Structures.TPoint Pnt(double x_, double y_)
 		{ 
-			Structures.TPoint result = new Structures.TPoint(x_, y_);
-			return result;
+			return new Structures.TPoint(x_, y_);
 		} // #end Pnt
 		/// <summary>
 		/// Like every shape helper, Ln takes a position and a size, not two end points.

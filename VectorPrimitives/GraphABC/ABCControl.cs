@@ -17,13 +17,11 @@ namespace GraphABC
 
     internal void OnPaint(object sender, PaintEventArgs e)
 						{
-							bool h_exist = true;
-            
 							// Painting takes the same DrawingControl lock as Picture.Draw. When
 							// RedrawProc is set, it redraws everything itself; otherwise the back
 							// buffer bitmap is copied to the screen.
 							System.Threading.Monitor.Enter(GraphABC_implementation______.GraphABC_implementation______.DrawingControl);
-							if (e != null && h_exist && GraphABC_implementation______.GraphABC_implementation______.NotLockDrawing)
+							if (e != null && GraphABC_implementation______.GraphABC_implementation______.NotLockDrawing)
 							{
 								if (GraphABC.RedrawProc != null)
 									GraphABC.RedrawProc();

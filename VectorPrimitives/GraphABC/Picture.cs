@@ -414,8 +414,7 @@ namespace GraphABC
 								// made transparent. Turning transparency off disposes the clone
 								// and puts the original back.
 								savedbmp = bitmap;
-								var btmp = (Bitmap)bitmap.Clone();
-								bitmap = btmp;
+								bitmap = (Bitmap)bitmap.Clone();
 								bitmap.MakeTransparent(transpcolor);
 							}
 							else
@@ -468,8 +467,7 @@ namespace GraphABC
 							if (istransp)
 							{
 							    bitmap.Dispose();
-								var btmp = (Bitmap)savedbmp.Clone();
-								bitmap = btmp;
+								bitmap = (Bitmap)savedbmp.Clone();
 								bitmap.MakeTransparent(transpcolor);
 							}
 						}

@@ -35,12 +35,12 @@ namespace Graphics
 		}
 
 		/// <summary>
-		/// Coordinates are rounded, then cast to int. For example, 10.4 becomes 10 and 10.6 becomes
+		/// Coordinates are rounded to int. For example, 10.4 becomes 10 and 10.6 becomes
 		/// 11.
 		/// </summary>
 		public static void Line(double x1, double y1, double x2, double y2)
 		{
-			GraphABC.GraphABC.Line((int)PABCSystem.PABCSystem.Round(x1),(int)PABCSystem.PABCSystem.Round(y1),(int)PABCSystem.PABCSystem.Round(x2),(int)PABCSystem.PABCSystem.Round(y2));
+			GraphABC.GraphABC.Line(PABCSystem.PABCSystem.Round(x1),PABCSystem.PABCSystem.Round(y1),PABCSystem.PABCSystem.Round(x2),PABCSystem.PABCSystem.Round(y2));
 		}
 
 		public static void SetBrushColor(Color color_)
@@ -66,12 +66,12 @@ namespace Graphics
 
 		public static void Rectangle(double x1, double y1, double x2, double y2)
 		{
-			GraphABC.GraphABC.Rectangle((int)PABCSystem.PABCSystem.Round(x1),(int)PABCSystem.PABCSystem.Round(y1),(int)PABCSystem.PABCSystem.Round(x2),(int)PABCSystem.PABCSystem.Round(y2));
+			GraphABC.GraphABC.Rectangle(PABCSystem.PABCSystem.Round(x1),PABCSystem.PABCSystem.Round(y1),PABCSystem.PABCSystem.Round(x2),PABCSystem.PABCSystem.Round(y2));
 		}
 
 		public static void Ellipse(double x1, double y1, double x2, double y2)
 		{
-			GraphABC.GraphABC.Ellipse((int)PABCSystem.PABCSystem.Round(x1),(int)PABCSystem.PABCSystem.Round(y1),(int)PABCSystem.PABCSystem.Round(x2),(int)PABCSystem.PABCSystem.Round(y2));
+			GraphABC.GraphABC.Ellipse(PABCSystem.PABCSystem.Round(x1),PABCSystem.PABCSystem.Round(y1),PABCSystem.PABCSystem.Round(x2),PABCSystem.PABCSystem.Round(y2));
 		}
 
 		public static void SetFontColor(Color color_)
@@ -96,12 +96,12 @@ namespace Graphics
 
 		public static void DrawTextCentered(double x1, double y1, double x2, double y2, string obj)
 		{
-			GraphABC.GraphABC.DrawTextCentered((int)PABCSystem.PABCSystem.Round(x1),(int)PABCSystem.PABCSystem.Round(y1),(int)PABCSystem.PABCSystem.Round(x2),(int)PABCSystem.PABCSystem.Round(y2), obj);
+			GraphABC.GraphABC.DrawTextCentered(PABCSystem.PABCSystem.Round(x1),PABCSystem.PABCSystem.Round(y1),PABCSystem.PABCSystem.Round(x2),PABCSystem.PABCSystem.Round(y2), obj);
 		}
 
 		public static void DrawRectangle(double x1, double y1, double x2, double y2)
 		{
-			GraphABC.GraphABC.DrawRectangle((int)PABCSystem.PABCSystem.Round(x1),(int)PABCSystem.PABCSystem.Round(y1),(int)PABCSystem.PABCSystem.Round(x2),(int)PABCSystem.PABCSystem.Round(y2));
+			GraphABC.GraphABC.DrawRectangle(PABCSystem.PABCSystem.Round(x1),PABCSystem.PABCSystem.Round(y1),PABCSystem.PABCSystem.Round(x2),PABCSystem.PABCSystem.Round(y2));
 		}
 
 		public static void Polygon(Structures.TPoint[] points)
@@ -115,14 +115,13 @@ namespace Graphics
 		/// </summary>
 		public static Point[] ToArr(Structures.TPoint[] points)
 		{
-			return points.Select(a => (Structures.TPointConverter.ToPointStandart((Structures.TPoint)a))).ToArray();
+			return points.Select(a => Structures.TPointConverter.ToPointStandard(a)).ToArray();
 		}
 
 		public static Structures.TSize GetWindowSize()
 		{
 			// Reads the current window size on each call; nothing is cached.
-			Structures.TSize result = new Structures.TSize(GraphABC.GraphABC.WindowWidth(),GraphABC.GraphABC.WindowHeight());
-			return result;
+			return new Structures.TSize(GraphABC.GraphABC.WindowWidth(),GraphABC.GraphABC.WindowHeight());
 		}
 
 		public static void Clear(System.Drawing.Color c)

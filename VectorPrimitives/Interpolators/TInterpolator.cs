@@ -42,9 +42,8 @@ namespace Interpolators
         {
             TypeInit();
             InterpolatorFunc = interpolatorFunc_;
-            System.Tuple<double, double> valuelement = System.Tuple.Create(low_, high_);
-            _low = valuelement.Item1;
-            _high = valuelement.Item2;
+            _low = low_;
+            _high = high_;
             TrySwap();
             LowY = _low;
             HighY = _high;

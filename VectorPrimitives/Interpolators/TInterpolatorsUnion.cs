@@ -29,9 +29,8 @@ namespace Interpolators
         public TInterpolatorsUnion(TInterpolator first_, TInterpolator second_, TInterpolator influence_)
         {
             TypeInit();
-            System.Tuple<TInterpolator, TInterpolator> valuelement = System.Tuple.Create(first_, second_);
-            _first = valuelement.Item1;
-            _second = valuelement.Item2;
+            _first = first_;
+            _second = second_;
             _influence = influence_;
             // A mismatch throws before FromFirstToSecond is set, so construction fails as a whole.
             TryRaise(_first, _second, _influence);

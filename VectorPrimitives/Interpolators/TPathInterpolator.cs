@@ -25,9 +25,8 @@ namespace Interpolators
         public TPathInterpolator(TPoint first_, TPoint second_, TInterpolator x_, TInterpolator y_)
         {
             TypeInit();
-            System.Tuple<TPoint, TPoint> valuelement = System.Tuple.Create(first_, second_);
-            _first = valuelement.Item1;
-            _second = valuelement.Item2;
+            _first = first_;
+            _second = second_;
             _x = x_;
             _y = y_;
         }

@@ -134,7 +134,7 @@ namespace PABCSystem
 				// Only public fields are found by GetFields here; static ones are skipped.
 				var ss = t.GetFields();
 				res = 0;
-				for (int i = 0, _stop_ = ss.Length - 1; i <= _stop_; ++i)
+				for (int i = 0; i < ss.Length; ++i)
 				{
 					if (!ss[i].IsStatic)
 						res += RunTimeSizeOf(ss[i].FieldType);
@@ -151,10 +151,10 @@ namespace PABCSystem
 			else
 			{
 				//поиск массивоподобных типов
-				var nullbf = t.GetField("NullBasedArray");
+				var nullBasedArrayField = t.GetField("NullBasedArray");
 				// Types without a NullBasedArray field are rejected. Others are instantiated so
 				// the array length can be read.
-				if (nullbf == null)
+				if (nullBasedArrayField == null)
 					throw new System.SystemException(PABCSystem_implementation______.GetTranslation("Bad Type in RunTimeSizeOf"));
 				var o = Activator.CreateInstance(t);
 				var arr = PABCSystem_implementation______.GetNullBasedArray(o);				
@@ -212,8 +212,7 @@ namespace PABCSystem
 		/// </summary>
 		public static int MillisecondsDelta()
 		{
-			int res;
-			res = System.Convert.ToInt32((DateTime.Now - PABCSystem_implementation______.curr_time).TotalMilliseconds);
+			int res = System.Convert.ToInt32((DateTime.Now - PABCSystem_implementation______.curr_time).TotalMilliseconds);
 			PABCSystem_implementation______.curr_time = DateTime.Now;
 			return res;
 		}
@@ -236,13 +235,12 @@ namespace PABCSystem
 			Array.Copy(a, b, a.Length);
 			return b;
 		}
-		public static bool ExecuteAssemlyIsDll()
+		public static bool ExecuteAssemblyIsDll()
 		{
-			bool res = true;
 			// True only when __from_dll is false and this assembly's module file ends in ".dll",
 			// compared case-insensitively.
 			return  !PABCSystem_implementation______.__from_dll &&
-			 res & (System.IO.Path.GetExtension(
+			 (System.IO.Path.GetExtension(
 				Assembly.GetExecutingAssembly().ManifestModule.FullyQualifiedName
 			).ToLower() == ".dll");
 		}
@@ -256,16 +254,11 @@ namespace PABCSystem
 		}
 		public static string ExtractFileName(string fname)
 		{
-			string res = "";
-			var fi = new System.IO.FileInfo(fname);
-			res = fi.Name;
-			return res;
+			return new System.IO.FileInfo(fname).Name;
 		}
 		public static string GetEXEFileName()
 		{
-			string res = "";
-			res = Assembly.GetEntryAssembly().ManifestModule.FullyQualifiedName;
-			return res;
+			return Assembly.GetEntryAssembly().ManifestModule.FullyQualifiedName;
 		}
 		/// <summary>
 		/// kind 1 calls a static non-public $Init$ on the variable's type and returns the variable.
@@ -275,27 +268,26 @@ namespace PABCSystem
 		public static object RuntimeInitialize(byte kind, object variable)
 		{
 			object res = null;
-			var _option_expression_ = kind;
-			if (_option_expression_ == 1)
+			if (kind == 1)
 			{
 				variable.GetType().InvokeMember("$Init$", BindingFlags.Static |
 				 BindingFlags.NonPublic | BindingFlags.InvokeMethod,
 				 null, variable, null);
 				res = variable;
 			}
-			else if (_option_expression_ == 2)
+			else if (kind == 2)
 			{
 				res = "";
 			}
-			else if (_option_expression_ == 3)
+			else if (kind == 3)
 			{
 				res = new TypedSet();
 			}
-			else if (_option_expression_ == 4)
+			else if (kind == 4)
 			{
 				res = new Text();
 			}
-			else if (_option_expression_ == 5)
+			else if (kind == 5)
 			{
 				res = new BinaryFile();
 			}
@@ -311,18 +303,8 @@ namespace PABCSystem
 		}
 		public static string Format(string formatstring, params object[] pars)
 		{
-			string res = "";
-			try
-			{
-				// Formats with the nfi provider, so the output does not follow the current
-				// culture.
-				res = string.Format(PABCSystem_implementation______.nfi, formatstring, pars);
-			}
-			catch (Exception e)
-			{
-				throw e;
-			}
-			return res;
+			// Formats with the nfi provider, so the output does not follow the current culture.
+			return string.Format(PABCSystem_implementation______.nfi, formatstring, pars);
 		}
 		public static int Length(string s)
 		{
@@ -333,9 +315,7 @@ namespace PABCSystem
 		}
 		public static string _ObjectToString(object o)
 		{
-			string res = "";
-			res = PABCSystem_implementation______.StructuredObjectToString(o, 0);
-			return res;
+			return PABCSystem_implementation______.StructuredObjectToString(o, 0);
 		}
 	}
 	public class ModuleMarkerAttribute : Attribute 

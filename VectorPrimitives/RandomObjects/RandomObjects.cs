@@ -21,15 +21,13 @@ namespace RandomObjects
 		
 		public static Structures.TPoint RandomPoint(double minX=0.0, double minY=0.0, double maxX=100.0, double maxY=100.0)
 		{
-			Structures.TPoint result = new Structures.TPoint(Random(minX,maxX),Random(minY,maxY));
-			return result;
+			return new Structures.TPoint(Random(minX,maxX),Random(minY,maxY));
 		}
 
 		public static Structures.TSizeF RandomSizeF(double min=0.0, double max=100.0)
 		{
 			// Width and height are drawn independently, so the size is rarely square.
-			Structures.TSizeF result = new Structures.TSizeF(Random(min,max),Random(min,max));
-			return result;
+			return new Structures.TSizeF(Random(min,max),Random(min,max));
 		}
 }
 

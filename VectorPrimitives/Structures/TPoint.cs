@@ -54,9 +54,8 @@ namespace Structures
         {
             // Coordinates are stored unchanged as doubles; TPointConverter truncates them to
             // integers.
-            Tuple<double, double> tuple = Tuple.Create(x_, y_);
-            X = tuple.Item1;
-            Y = tuple.Item2;
+            X = x_;
+            Y = y_;
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Structures
         /// </summary>
         /// <param name="point_"></param>
         /// <returns></returns>
-        public static Point ToPointStandart(TPoint point_)
+        public static Point ToPointStandard(TPoint point_)
         {
             // Trunc cuts toward zero rather than rounding: {2.7, -2.7} becomes {2, -2}.
             return new Point(PABCSystem.PABCSystem.Trunc(point_.X), PABCSystem.PABCSystem.Trunc(point_.Y));

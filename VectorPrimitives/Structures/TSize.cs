@@ -61,9 +61,8 @@ namespace Structures
         {
             // The values are stored unchanged, with no range check: new TSize(300,100) gives Width
             // 300 and Height 100. A default TSize is 0 by 0.
-            Tuple<int, int> tuple = Tuple.Create(width_, height_);
-            Width = tuple.Item1;
-            Height = tuple.Item2;
+            Width = width_;
+            Height = height_;
         }
     }
 }

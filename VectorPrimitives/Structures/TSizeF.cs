@@ -54,9 +54,8 @@ namespace Structures
         {
             // Values are kept as given, fractional or negative. TBox adds them to its position to
             // get the far corner.
-            Tuple<double, double> tuple = Tuple.Create(width_, height_);
-            Width = tuple.Item1;
-            Height = tuple.Item2;
+            Width = width_;
+            Height = height_;
         }
     }
 }

@@ -72,11 +72,9 @@ namespace Styles
         public TStyle(Color fillColor_, bool isSolid_, HatchStyle fillStyle_)
         {
             // All three values are stored as given, with no check between them.
-            Tuple<Color, bool, HatchStyle> tuple =
-                Tuple.Create(fillColor_, isSolid_, fillStyle_);
-            FillColor = tuple.Item1;
-            IsSolid = tuple.Item2;
-            FillStyle = tuple.Item3;
+            FillColor = fillColor_;
+            IsSolid = isSolid_;
+            FillStyle = fillStyle_;
         }
 
         /// <summary>

@@ -111,7 +111,7 @@ namespace VectorPrimitives
 		}
 		public new TBoard CloneAs()
 		{
-			var result = (TBoard)(((TRenderable)(this)).CloneAs());
+			var result = (TBoard)((TRenderable)this).CloneAs();
 			result.Styles = this._styles;
 			result.CountX = this._countX;
 			result.CountY = this._countY;
@@ -132,9 +132,9 @@ namespace VectorPrimitives
 			// Cell size, e.g. a width of 200 with CountX 10 gives cells 20 wide.
 			var w = _size.Width / _countX;
 			var h = _size.Height / _countY;
-			for (int i = 0, _stopY_ = _countY; i < _stopY_; ++i)
+			for (int i = 0; i < _countY; ++i)
 			{
-				for (int j = 0, _stopX_ = _countX; j < _stopX_; ++j)
+				for (int j = 0; j < _countX; ++j)
 				{
 					// Rule receives the row first, then the column. Cell (i, j) spans columns j to
 					// j+1: j = 3 with w = 20 covers x offsets 60 to 80.

@@ -100,10 +100,8 @@ namespace VectorPrimitives
             // The base constructor already called the virtual CopyToInitial while the size was
             // still 0 by 0. This second call saves the real size; the parent is still null at this
             // point.
-            TBox t = this;
-            
             ClearSizes();
-            t.Size = size_;
+            Size = size_;
             CopyToInitial();
         }
 
@@ -131,8 +129,7 @@ namespace VectorPrimitives
         /// <returns></returns>
         public new object Clone()
         {
-            object result = CloneAs();
-            return result;
+            return CloneAs();
         }
 
         /// <summary>
@@ -163,9 +160,8 @@ namespace VectorPrimitives
         {
             // Moves by an offset, not to a point: {10,20} moved by (5,-3) ends at {15,17}. The
             // initial position is left for Reset.
-            Tuple<double, double> tuple = Tuple.Create(_position.X + x, _position.Y + y);
-            _position.X = tuple.Item1;
-            _position.Y = tuple.Item2;
+            _position.X += x;
+            _position.Y += y;
         }
 
         /// <summary>
@@ -174,11 +170,9 @@ namespace VectorPrimitives
         /// <param name="target"></param>
         public void MoveTo(TBox target)
         {
-        	
-            TBox t = this;
             // The offset is the difference of the two positions, so this box ends at the target's
             // top-left corner. The size is not changed.
-            t.MoveOn(target.Position.X - _position.X, target.Position.Y - _position.Y);
+            MoveOn(target.Position.X - _position.X, target.Position.Y - _position.Y);
         }
 /// <summary>
 /// Вычисляет координаты конкретной точки примитива.

@@ -105,7 +105,7 @@ namespace VectorPrimitives
 		public new TFillable CloneAs()
 		{
 			// The cast relies on the base clone having this object's runtime type.
-			var result = (TFillable)(((TRenderable)(this)).CloneAs());
+			var result = (TFillable)((TRenderable)this).CloneAs();
 			result.FillColor = this._fillColor;
 			result.IsSolid = this._isSolid;
 			result.FillStyle = this._fillStyle;

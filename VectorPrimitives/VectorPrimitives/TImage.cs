@@ -59,22 +59,17 @@ namespace VectorPrimitives
         internal override void Draw()
         {
             const bool invertPictureOnNegative = true;
-            var thisCopy = this;
             Prepare();
             if (_image != null)
             {
                 var width = Abs(_size.Width);
                 var height = Abs(_size.Height);
-                var negativeFlags = Tuple.Create(_size.Width < 0.0, _size.Height < 0.0);
-                var isXNegative = negativeFlags.Item1;
-                var isYNegative = negativeFlags.Item2;
+                var isXNegative = _size.Width < 0.0;
+                var isYNegative = _size.Height < 0.0;
                 // A negative size moves the corner back by its length. For example, X 100 with
                 // width -40 draws from X 60 with width 40.
-                var newPosition = Tuple.Create(
-                    _position.X + (isXNegative ? 1 : 0) * _size.Width,
-                    _position.Y + (isYNegative ? 1 : 0) * _size.Height);
-                var newX = newPosition.Item1;
-                var newY = newPosition.Item2;
+                var newX = _position.X + (isXNegative ? 1 : 0) * _size.Width;
+                var newY = _position.Y + (isYNegative ? 1 : 0) * _size.Height;
                 // A flip happens only when the width's sign disagrees with the recorded flip
                 // state, so a negative width flips the picture once rather than on every draw, and
                 // it is flipped back once the width turns positive.
@@ -84,7 +79,7 @@ namespace VectorPrimitives
                 if (needYSwap) { _image.FlipVertical(); _isSwappedY = !_isSwappedY; }
                 _image.Draw(Trunc(newX), Trunc(newY), Trunc(width), Trunc(height));
             }
-            Graphics.Graphics.DrawRectangle(_position.X, _position.Y, thisCopy.getRightX(), thisCopy.getRightY());
+            Graphics.Graphics.DrawRectangle(_position.X, _position.Y, getRightX(), getRightY());
         }
     }
 }

@@ -29,11 +29,10 @@ namespace VectorPrimitives
         /// </summary>
         internal override void Draw()
         {
-            TLine t = this;
             Prepare();
             // Prepare sets the pen first. The line runs from the position to position plus size,
             // so a negative size draws up or to the left.
-            Graphics.Graphics.Line(_position.X, _position.Y, t.getRightX(), t.getRightY());
+            Graphics.Graphics.Line(_position.X, _position.Y, getRightX(), getRightY());
         }
     }
 }

@@ -42,9 +42,8 @@ namespace VectorPrimitives
         {
             // The position is set first and then saved as the initial one, so Reset returns to the
             // position given here.
-            TOrigin y = this;
             ClearPositions();
-            y.Position = position_;
+            Position = position_;
 
             CopyToInitial();
         }
@@ -75,8 +74,7 @@ namespace VectorPrimitives
         /// <returns></returns>
         public object Clone()
         {
-            object result = CloneAs();
-            return result;
+            return CloneAs();
         }
 
         /// <summary>

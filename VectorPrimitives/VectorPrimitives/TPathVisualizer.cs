@@ -49,11 +49,7 @@ namespace VectorPrimitives
 		public TPathVisualizer(TPoint position_, TSizeF size_)
 			: base(position_, size_)
 		{
-			Func<double, double> fx = (double a) =>
-			{
-				var result = a;
-				return result;
-			};
+			Func<double, double> fx = a => a;
 			
 			// The same one-axis interpolator is used for both X and Y, so both coordinates follow
 			// the same function.
@@ -67,9 +63,7 @@ namespace VectorPrimitives
 		public TPathVisualizer CloneAs()
 		{
 			var tpv = (TPathVisualizer)((TRenderable)this).CloneAs();
-			
-				tpv.Interpolator = _interpolator;
-				
+			tpv.Interpolator = _interpolator;
 			return tpv;
 		}
 		
@@ -86,7 +80,7 @@ namespace VectorPrimitives
 			
 			// Each segment joins value i to value i+1. With fewer than two values nothing is
 			// drawn.
-			for (int i = 0, _to = arr.Count() - 2; i <= _to; i++)
+			for (int i = 0; i < arr.Length - 1; i++)
 			{
 				Graphics.Graphics.Line(arr[i].X, arr[i].Y, arr[i + 1].X, arr[i + 1].Y);
 			}

@@ -47,7 +47,7 @@ namespace VectorPrimitives
 		}
 		public new TPolygon CloneAs()
 		{
-			var result = (TPolygon)(((TFillable)(this)).CloneAs());
+			var result = (TPolygon)((TFillable)this).CloneAs();
 			result.Points = (Structures.TRelativePoint[])this._points?.Clone();
 			return result;
 		}
@@ -68,26 +68,12 @@ namespace VectorPrimitives
 		internal override void Draw()
 		{
 			Prepare();
-			TPoint[] vs = default;
-			int i;
-			int _start_ = 0;
-			if (vs != null)
-			{
-				_start_ = vs.Length;
-			}
-			int _stop_ = _points.Length;
-			Array.Resize<TPoint>(ref vs, _stop_);
-			for (int _ind_ = _start_; _ind_ < _stop_; ++_ind_)
-			{
-				vs[_ind_] = new TPoint();
-			}
-			i = 0;
-			foreach (var _ in _points)
+			var vs = new TPoint[_points.Length];
+			for (int i = 0; i < _points.Length; ++i)
 			{
 				// Each coordinate is a percentage of the width or height. X = 50 with left 100 and
 				// right 300 gives 100 + 200 * 50 / 100 = 200, truncated to an int.
 				vs[i] = new TPoint(PABCSystem.PABCSystem.Trunc(_position.X + (getRightX() - _position.X) * _points[i].X / 100), PABCSystem.PABCSystem.Trunc(_position.Y + (getRightY() - _position.Y) * _points[i].Y / 100));
-				++i;
 			}
 			Graphics.Polygon(vs);
 		}

@@ -115,13 +115,11 @@ namespace VectorPrimitives
             // Defaults are visible, dark blue, width 1 and solid. They are then saved together
             // with position and size, replacing what the base constructors saved through the
             // virtual CopyToInitial, so Reset returns to them.
-            TRenderable t = this;
-
             ResetAppearance();
-            t.IsVisible = true;
-            t.BorderColor = Color.DarkBlue;
-            t.BorderWidth = 1;
-            t.BorderStyle = DashStyle.Solid;
+            IsVisible = true;
+            BorderColor = Color.DarkBlue;
+            BorderWidth = 1;
+            BorderStyle = DashStyle.Solid;
             CopyToInitial();
         }
 
@@ -156,8 +154,7 @@ namespace VectorPrimitives
         /// <returns></returns>
         public new object Clone()
         {
-            object result = CloneAs();
-            return result;
+            return CloneAs();
         }
         
         /// <summary>

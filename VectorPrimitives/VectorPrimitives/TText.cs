@@ -175,7 +175,7 @@ namespace VectorPrimitives
 		public new TText CloneAs()
 		{
 			// The cast relies on the base clone having this object's runtime type.
-			var result = (TText)(((TFillable)(this)).CloneAs());
+			var result = (TText)((TFillable)this).CloneAs();
 			result.TextIsVisible = this._textIsVisible;
 			result.TextString = this._textString;
 			result.FontColor = this._fontColor;

@@ -26,46 +26,17 @@ namespace __RunMode_implementation______
         /// </summary>
         public static void __InitModule()
         {
-            bool has_runmode = true;
-            if ((has_runmode & PABCSystem.CommandLineArgs.Length > 0) && (PABCSystem.CommandLineArgs[0] == "[RUNMODE]") && !PABCSystem.ExecuteAssemlyIsDll())
+            if (PABCSystem.CommandLineArgs.Length > 0 && PABCSystem.CommandLineArgs[0] == "[RUNMODE]" && !PABCSystem.ExecuteAssemblyIsDll())
             {
                 AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(DbgExceptionHandler);
                 if (PABCSystem.IsConsoleApplication)
                     Console.Title = PABCSystem.ExtractFileName(PABCSystem.GetEXEFileName());
-                string[] real_ga;
                 // Copies arguments 1 to n-1 into an array one shorter. For example,
                 // ["[RUNMODE]","a","b"] becomes ["a","b"]. The length is at least 1 here.
-                int __loc0 = PABCSystem.CommandLineArgs.Length - 1;
-                string[] __loc1 = new string[__loc0];
-                int __temp0 = 0;
-                while (true)
-                {
-                    if (__temp0 >= __loc0)
-                    {
-                        break;
-                    }
-
-                    __loc1[__temp0] = "";
-                    __temp0++;
-                }
-
-                real_ga = __loc1;
-                int __temp1;
-                int __temp2 = PABCSystem.CommandLineArgs.Length - 1;
-                __temp1 = 1;
-                if (!(__temp1 > __temp2))
-                    while (true)
-                    {
-                        real_ga[__temp1 - 1] = PABCSystem.CommandLineArgs[__temp1];
-                        if (!(__temp1 < __temp2))
-                        {
-                            break;
-                        }
-
-                        __temp1++;
-                    }
-
-                PABCSystem.CommandLineArgs = real_ga;
+                string[] realArgs = new string[PABCSystem.CommandLineArgs.Length - 1];
+                for (int i = 1; i < PABCSystem.CommandLineArgs.Length; i++)
+                    realArgs[i - 1] = PABCSystem.CommandLineArgs[i];
+                PABCSystem.CommandLineArgs = realArgs;
             }
         }
 

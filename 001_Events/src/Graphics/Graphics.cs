@@ -121,7 +121,7 @@ namespace Graphics
 
 		public static System.Drawing.Point ToPoint(TPoint point)
 			{
-			return TPointConverter.ToPointStandart(point);
+			return TPointConverter.ToPointStandard(point);
 			}
 
 		/// <summary>

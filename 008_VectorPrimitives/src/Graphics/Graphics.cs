@@ -121,7 +121,7 @@ namespace Graphics
 
         public static Point ToSystemPoint(Structures.TPoint point)
         {
-            return Structures.TPointConverter.ToPointStandart(point);
+            return Structures.TPointConverter.ToPointStandard(point);
         }
 
         /// <summary>

@@ -1190,7 +1190,7 @@ namespace PABCSystem
     {
       System.Threading.Thread.Sleep(ms);
     }
-    public static bool ExecuteAssemlyIsDll()
+    public static bool ExecuteAssemblyIsDll()
     {
       // True only when the executing file ends in .dll, in any letter case, and the __from_dll
       // flag is not set.

@@ -107,7 +107,7 @@ namespace Graphics
 		} // #end ToArr
 		public static System.Drawing.Point ToDrawingPoint(Structures.TPoint a)
 		{ 
-			return Structures.TPointConverter.ToPointStandart(a);
+			return Structures.TPointConverter.ToPointStandard(a);
 		} // #end ToDrawingPoint
 		public static Structures.TSize GetWindowSize()
 		{ 
