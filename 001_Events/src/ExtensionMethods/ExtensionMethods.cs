@@ -48,9 +48,9 @@ namespace ExtensionMethods
 
 		public static void Swap(TBox self, TOrigin target)
 			{
-			Tuple<double, double, double, double> values = Tuple.Create(target.Position.X, target.Position.Y, self.Position.X, self.Position.Y);
-			self.Position = new TPoint(values.Item1, values.Item2);
-			target.Position = new TPoint(values.Item3, values.Item4);
+			var position = self.Position;
+			self.Position = target.Position;
+			target.Position = position;
 			}
 
 		static ExtensionMethods()

@@ -124,13 +124,12 @@ namespace VectorPrimitives
 			// The cell size is the box size divided by the count. For example, Width 200 and
 			// CountX 10 give cells 20 wide. A count of zero gives infinite cell sizes and no cells
 			// are drawn.
-			var tupleResult = Tuple.Create((double)_size.Width / _countX, (double)_size.Height / _countY);
-			var Sx = tupleResult.Item1;
-			var Sy = tupleResult.Item2;
+			var Sx = _size.Width / _countX;
+			var Sy = _size.Height / _countY;
 			
-			for (int i = 0, _loop_to = _countY; i < _loop_to; i++)
+			for (int i = 0; i < _countY; i++)
 			{
-				for (int j = 0, _loop_to2 = _countX; j < _loop_to2; j++)
+				for (int j = 0; j < _countX; j++)
 				{
 					// The rule gets the row i first and then the column j.
 					Prepare(_rule(i, j));

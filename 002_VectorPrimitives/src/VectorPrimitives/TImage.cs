@@ -75,11 +75,9 @@ namespace VectorPrimitives
 			{
 				// With a negative size the top-left corner moves back by that amount. For example,
 				// X = 50 and Width = -20 draw from 30 with width 20.
-				var tupleResult = Tuple.Create(_position.X + (_size.Width < 0.0 ? 1 : 0) * _size.Width, 
-											   _position.Y + (_size.Height < 0.0 ? 1 : 0) * _size.Height);
-				var draw_X = tupleResult.Item1;
-				var draw_Y = tupleResult.Item2;
-				_image.Draw(PABCSystem.PABCSystem.Trunc(draw_X), PABCSystem.PABCSystem.Trunc(draw_Y), 
+				var drawX = _position.X + (_size.Width < 0.0 ? 1 : 0) * _size.Width;
+				var drawY = _position.Y + (_size.Height < 0.0 ? 1 : 0) * _size.Height;
+				_image.Draw(PABCSystem.PABCSystem.Trunc(drawX), PABCSystem.PABCSystem.Trunc(drawY), 
 							PABCSystem.PABCSystem.Trunc(PABCSystem.PABCSystem.Abs(_size.Width)), PABCSystem.PABCSystem.Trunc(PABCSystem.PABCSystem.Abs(_size.Height)));
 			}
 			

@@ -55,7 +55,7 @@ namespace VectorPrimitives
 		}
 		public new TImage CloneAs()
 		{
-			var result = (TImage)(((TRenderable)(this)).CloneAs());
+			var result = (TImage)((TRenderable)this).CloneAs();
 			// The clone gets the same Image reference as this shape.
 			result.Image = this._image;
 			return result;

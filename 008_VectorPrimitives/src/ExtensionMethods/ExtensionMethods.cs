@@ -44,14 +44,14 @@ namespace ExtensionMethods
         }
 
         /// <summary>
-        /// All four coordinates are read into the tuple before any assignment, so no write can
-        /// change a value that is still to be read.
+        /// Self's position is kept before any assignment, so no write can change a value that is
+        /// still to be read.
         /// </summary>
         public static void Swap(VectorPrimitives.TBox self, VectorPrimitives.TOrigin target)
         {
-            Tuple<double, double, double, double> positions = Tuple.Create(target.Position.X, target.Position.Y, self.Position.X, self.Position.Y);
-            self.Position = new Structures.TPoint(positions.Item1, positions.Item2);
-            target.Position = new Structures.TPoint(positions.Item3, positions.Item4);
+            var position = self.Position;
+            self.Position = target.Position;
+            target.Position = position;
         }
     }
 

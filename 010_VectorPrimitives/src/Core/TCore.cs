@@ -44,10 +44,9 @@ namespace Core
         /// </summary>
         internal static void SaveMouseData(int x, int y, int mb)
         {
-            var valuelement = System.Tuple.Create(x, y, mb);
-            _x = valuelement.Item1;
-            _y = valuelement.Item2;
-            _mb = valuelement.Item3;
+            _x = x;
+            _y = y;
+            _mb = mb;
         }
         internal static GraphABCWindow GetWindow()
         {

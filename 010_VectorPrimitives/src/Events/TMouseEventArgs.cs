@@ -23,9 +23,8 @@ namespace Events
         public TMouseEventArgs(int x_, int y_, MouseButtonStateEnum state_)
         {
             TypeInit();
-            System.Tuple<int, int> valuelement = System.Tuple.Create(x_, y_);
-            _x = valuelement.Item1;
-            _y = valuelement.Item2;
+            _x = x_;
+            _y = y_;
             _state = state_;
         }
         public int X{ get => _x; }

@@ -59,37 +59,15 @@ namespace VectorPrimitives
         {
             Prepare();
             
-            // Builds an array with one new TPoint per vertex. The fill loop is skipped when there
-            // are no vertices.
-            TPoint[] points = new TPoint[0];
+            // Builds an array with one TPoint per vertex. A null vertex array throws here.
+            TPoint[] points = new TPoint[_points.Length];
             
-            int count = points?.Length ?? 0;
-            // A null vertex array throws here.
-            int v1 = _points.Length;
-            Array.Resize(ref points, v1);
-            int v2;
-            v2 = count;
-            if (!(v2 >= v1))
-            {
-                while (true)
-                {
-                    points[v2] = new TPoint();
-                    if (v2 == v1 - 1)
-                    {
-                        break;
-                    }
-                    ++v2;
-                }
-            }
-            
-            int index = default;
-            foreach (var _point in _points)
+            for (int index = 0; index < _points.Length; ++index)
             {
                 // Each percentage maps linearly onto the box. With the box at (10,20)-(110,220),
                 // vertex (50,100) gives x = 10 + 100*50/100 = 60 and y = 20 + 200*100/100 = 220.
                 // Results are truncated.
                 points[index] = new TPoint(PABCSystem.PABCSystem.Trunc(_position.X + (getRightX() - _position.X) * _points[index].X / 100), PABCSystem.PABCSystem.Trunc(_position.Y + (getRightY() - _position.Y) * _points[index].Y / 100));
-                ++index;
             }
 
             Graphics.Graphics.Polygon(points);

@@ -247,9 +247,7 @@ namespace PABCSystem
 	
 	public static string _ObjectToString(Object o)
 	{
-		string result = "";
-		result = PABCSystem_implementation______.PABCSystem_implementation______.StructuredObjectToString(o, 0);
-		return result;
+		return PABCSystem_implementation______.PABCSystem_implementation______.StructuredObjectToString(o, 0);
 	}
 	
 	/// <summary>
@@ -267,18 +265,8 @@ namespace PABCSystem
 	
 	public static string Format(string formatstring, params Object[] pars)
 	{
-		string result = "";
-		try
-		{
-			// Numbers are formatted with the module's nfi format provider, not the current
-			// culture.
-			result = string.Format(PABCSystem_implementation______.PABCSystem_implementation______.nfi, formatstring, pars);
-		}
-		catch (Exception e)
-		{
-			throw e;
-		}
-		return result;
+		// Numbers are formatted with the module's nfi format provider, not the current culture.
+		return string.Format(PABCSystem_implementation______.PABCSystem_implementation______.nfi, formatstring, pars);
 	}
 }
 }

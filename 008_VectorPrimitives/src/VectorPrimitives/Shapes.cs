@@ -577,7 +577,7 @@ namespace VectorPrimitives
       Structures.TPoint[] absolutePoints = new Structures.TPoint[_points.Length];
       for (int i = 0; i < _points.Length; i++)
       {
-        absolutePoints[i] = new Structures.TPoint((double)PABCSystem.PABCSystem.Trunc(_position.X + (getRightX() - _position.X) * _points[i].X / 100d), (double)PABCSystem.PABCSystem.Trunc(_position.Y + (getRightY() - _position.Y) * _points[i].Y / 100d));
+        absolutePoints[i] = new Structures.TPoint(PABCSystem.PABCSystem.Trunc(_position.X + (getRightX() - _position.X) * _points[i].X / 100d), PABCSystem.PABCSystem.Trunc(_position.Y + (getRightY() - _position.Y) * _points[i].Y / 100d));
       }
       Graphics.Graphics.Polygon(absolutePoints);
     }
