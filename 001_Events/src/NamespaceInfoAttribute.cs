@@ -8,11 +8,11 @@ public class NamespaceInfoAttribute : System.Attribute
 	public string NamespaceName;
 	public int count;
 	/// <summary>
-	/// a sets count and b sets NamespaceName, the reverse of the field order.
+	/// The count comes first and the name second, the reverse of the field order.
 	/// </summary>
-	public NamespaceInfoAttribute(int a, string b)
+	public NamespaceInfoAttribute(int count_, string namespaceName_)
 		{
-		count=a;
-		NamespaceName=b;
+		count=count_;
+		NamespaceName=namespaceName_;
 		}
 	}

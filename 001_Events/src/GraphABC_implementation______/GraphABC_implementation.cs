@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Drawing;
 using GraphABC;
-using __ns = GraphABCHelper;
 
 
 namespace GraphABC_implementation______
@@ -135,8 +134,8 @@ namespace GraphABC_implementation______
 		/// </summary>
 		public static void InitForm()
 			{
-			__ns.GraphABCHelper._CurrentTextBrush = new SolidBrush(Color.Black);
-			__ns.GraphABCHelper._ColorLinePen=new Pen(Color.Black);
+			GraphABCHelper.GraphABCHelper._CurrentTextBrush = new SolidBrush(Color.Black);
+			GraphABCHelper.GraphABCHelper._ColorLinePen=new Pen(Color.Black);
 			MainControl = new ABCControl(640, 480);
 			_MainForm = new Form();
 			_MainForm.Text = "GraphABC.NET";
@@ -156,13 +155,11 @@ namespace GraphABC_implementation______
 			EnterButton.Text = "Ввести";
 			EnterButton.Dock = DockStyle.Right;
 			EnterButton.Click += new EventHandler(EnterButtonClick);
-			Panel _IOPanel_;
 			// The panel starts hidden and is as tall as one text box.
 			IOPanel.Visible = false;
 			IOPanel.Size = new Size(640, InputTextBox.Height);
-			_IOPanel_ = IOPanel;
-			_IOPanel_.Controls.Add(InputTextBox);
-			_IOPanel_.Controls.Add(EnterButton);
+			IOPanel.Controls.Add(InputTextBox);
+			IOPanel.Controls.Add(EnterButton);
 			// KeyPreview lets the form see Enter before the focused text box does.
 			_MainForm.KeyPreview = true;
 			_MainForm.KeyDown += new KeyEventHandler(ReadlnTextBoxKeyDown);

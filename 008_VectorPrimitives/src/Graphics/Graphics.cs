@@ -138,7 +138,7 @@ namespace Graphics
         }
 
         /// <summary>
-        /// UserProgram calls this after LockDrawing to put the splash on screen.
+        /// Core_implementation______ calls this after LockDrawing to put the splash on screen.
         /// </summary>
         public static void Redraw()
         {
