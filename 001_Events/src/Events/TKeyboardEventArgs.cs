@@ -39,8 +39,7 @@ namespace Events
 
     public object Clone()
     {
-      var result = CloneAs();
-      return result;
+      return CloneAs();
     }
   }
 }

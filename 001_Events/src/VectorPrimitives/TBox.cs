@@ -92,8 +92,7 @@ namespace VectorPrimitives
 
     public object Clone()
     {
-      var result = CloneAs();
-      return result;
+      return CloneAs();
     }
 
     public void MoveOn(double x, double y)

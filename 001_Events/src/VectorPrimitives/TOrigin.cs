@@ -46,8 +46,7 @@ namespace VectorPrimitives
 
     public object Clone()
     {
-      var result = CloneAs();
-      return result;
+      return CloneAs();
     }
 
     /// <summary>

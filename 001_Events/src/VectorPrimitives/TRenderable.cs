@@ -112,8 +112,7 @@ namespace VectorPrimitives
 
     public object Clone()
     {
-      var result = CloneAs();
-      return result;
+      return CloneAs();
     }
   }
 
@@ -219,8 +218,7 @@ namespace VectorPrimitives
 
     public object Clone()
     {
-      var result = CloneAs();
-      return result;
+      return CloneAs();
     }
   }
 
@@ -365,8 +363,7 @@ namespace VectorPrimitives
 
     public object Clone()
     {
-      var result = CloneAs();
-      return result;
+      return CloneAs();
     }
   }
 
@@ -449,8 +446,7 @@ namespace VectorPrimitives
 
     public object Clone()
     {
-      var result = CloneAs();
-      return result;
+      return CloneAs();
     }
 
     internal override void Draw()
@@ -565,8 +561,7 @@ namespace VectorPrimitives
 
     public object Clone()
     {
-      var result = CloneAs();
-      return result;
+      return CloneAs();
     }
 
     /// <summary>
@@ -633,8 +628,7 @@ namespace VectorPrimitives
 
     public object Clone()
     {
-      var result = CloneAs();
-      return result;
+      return CloneAs();
     }
 
     public override void CopyToInitial()
@@ -675,27 +669,23 @@ namespace VectorPrimitives
     public static TEllipse NewCircle(TPoint position, double radius)
     {
       var size = radius * 2;
-      var result = new TEllipse(position, new TSizeF(size, size));
-      return result;
+      return new TEllipse(position, new TSizeF(size, size));
     }
 
     public static TRectangle NewSquare(TPoint position, double size)
     {
-      var result = new TRectangle(position, new TSizeF(size, size));
-      return result;
+      return new TRectangle(position, new TSizeF(size, size));
     }
 
     public static TEllipseText NewCircleText(TPoint position, double radius)
     {
       var size = radius * 2;
-      var result = new TEllipseText(position, new TSizeF(size, size));
-      return result;
+      return new TEllipseText(position, new TSizeF(size, size));
     }
 
     public static TRectangleText NewSquareText(TPoint position, double size)
     {
-      var result = new TRectangleText(position, new TSizeF(size, size));
-      return result;
+      return new TRectangleText(position, new TSizeF(size, size));
     }
   }
 }

@@ -91,8 +91,7 @@ namespace VectorPrimitives
     }
     public object Clone()
     {
-      object clone = CloneAs();
-      return clone;
+      return CloneAs();
     }
     /// <summary>
     /// Skips the defaults and the snapshot, leaving colours, flags and the initial values at their
@@ -273,8 +272,7 @@ namespace VectorPrimitives
     }
     public object Clone()
     {
-      object clone = CloneAs();
-      return clone;
+      return CloneAs();
     }
     /// <summary>
     /// Skips the defaults. Only InitText runs, so the strings are empty rather than null.
@@ -360,8 +358,7 @@ namespace VectorPrimitives
     }
     public object Clone()
     {
-      object clone = CloneAs();
-      return clone;
+      return CloneAs();
     }
     /// <summary>
     /// When Image is null only the outline is drawn. The outline is drawn after the picture, so it
@@ -483,8 +480,7 @@ namespace VectorPrimitives
     }
     public object Clone()
     {
-      object clone = CloneAs();
-      return clone;
+      return CloneAs();
     }
     /// <summary>
     /// Each cell gets the style whose index Rule returns for (row, column). Note that the row comes
@@ -550,8 +546,7 @@ namespace VectorPrimitives
     }
     public object Clone()
     {
-      object clone = CloneAs();
-      return clone;
+      return CloneAs();
     }
     /// <summary>
     /// Stores a copy of the array. Later edits to the array's elements are undone by Reset.
@@ -669,8 +664,7 @@ namespace Events
     }
     public object Clone()
     {
-      object clone = CloneAs();
-      return clone;
+      return CloneAs();
     }
   }
   public sealed class TKeyboardEventArgs : Main.ICloneableAs<TKeyboardEventArgs>, System.ICloneable
@@ -707,8 +701,7 @@ namespace Events
     }
     public object Clone()
     {
-      object clone = CloneAs();
-      return clone;
+      return CloneAs();
     }
   }
 }
@@ -1259,7 +1252,7 @@ namespace PABCSystem
     public static int Length(string s)
     {
       // A null string has length 0 rather than throwing.
-      if (s != (string)null) return s.Length; else return 0;
+      if (s != null) return s.Length; else return 0;
     }
     public static string _ObjectToString(object o)
     {

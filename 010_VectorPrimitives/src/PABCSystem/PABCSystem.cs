@@ -169,9 +169,7 @@ namespace PABCSystem
 	/// </summary>
 	public static Int32 MillisecondsDelta()
 	{
-		Int32 result = default(Int32);
-		var dt = DateTime.Now;
-		result = Convert.ToInt32((dt - PABCSystem_implementation______.PABCSystem_implementation______.curr_time).TotalMilliseconds);
+		Int32 result = Convert.ToInt32((DateTime.Now - PABCSystem_implementation______.PABCSystem_implementation______.curr_time).TotalMilliseconds);
 		PABCSystem_implementation______.PABCSystem_implementation______.curr_time = DateTime.Now;
 		return result;
 	}
@@ -197,7 +195,7 @@ namespace PABCSystem
 	/// </summary>
 	public static Object RuntimeInitialize(byte kind, Object variable)
 	{
-		Object result = default(Object);
+		Object result = null;
 		switch (kind)
 		{
 			case 1:

@@ -111,8 +111,7 @@ namespace Graphics
 		} // #end ToDrawingPoint
 		public static Structures.TSize GetWindowSize()
 		{ 
-			Structures.TSize result = new Structures.TSize(GraphABC.GraphABC.WindowWidth(), GraphABC.GraphABC.WindowHeight());
-			return result;
+			return new Structures.TSize(GraphABC.GraphABC.WindowWidth(), GraphABC.GraphABC.WindowHeight());
 		} // #end GetWindowSize
 		public static void Clear(Color c)
 		{ 
