@@ -9,8 +9,6 @@ using System.Linq;
 
 namespace PABCSystem
 {
-    public delegate void d(Exception e);
-
     /// <summary>
     /// A text file variable: its writer or reader, once opened.
     /// </summary>

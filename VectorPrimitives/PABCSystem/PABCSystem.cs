@@ -22,7 +22,7 @@ namespace PABCSystem
 		public static IOSystem CurrentIOSystem;
 		public static bool IsConsoleApplication;
 		
-		public static d ExecuteBeforeProcessTerminateIn__Mode;
+		public static Action<Exception> ExecuteBeforeProcessTerminateIn__Mode;
 		public static int ExitCode;
 		public static System.Text.Encoding DefaultEncoding;
 		public static Dictionary<string, object> __CONFIG__;

@@ -177,7 +177,7 @@ namespace GraphABC_implementation______
 			if (!IOPanel.Visible)
 				return;
 			readbuffer = InputTextBox.Text + Environment.NewLine;
-			IOPanel.Invoke(new IOPanelHideHandler(SetIOPanelInVisible));
+			IOPanel.Invoke(new MethodInvoker(SetIOPanelInVisible));
 			MainThread.Resume();
 			}
 
@@ -201,7 +201,7 @@ namespace GraphABC_implementation______
 				//Запись значения в буфер
 				readbuffer = InputTextBox.Text + Environment.NewLine;
 				//Скроем панель ввода
-				IOPanel.Invoke(new ReadlnKeyHandler(SetIOPanelInVisible));
+				IOPanel.Invoke(new MethodInvoker(SetIOPanelInVisible));
 				//Приводим нить ввода в рабочее состояние
 				MainThread.Resume();
 				}

@@ -157,7 +157,7 @@ namespace GraphABC_implementation______
             if (IOPanel.Visible)
             {
                 readbuffer = InputTextBox.Text + Environment.NewLine;
-                IOPanel.Invoke(new IOPanelHideHandler(SetIOPanelInVisible));
+                IOPanel.Invoke(new MethodInvoker(SetIOPanelInVisible));
                 MainThread.Resume();
             }
         }
@@ -178,7 +178,7 @@ namespace GraphABC_implementation______
             if (IOPanel.Visible && e.KeyCode == Keys.Return)
             {
                 readbuffer = InputTextBox.Text + Environment.NewLine;
-                IOPanel.Invoke(new IOPanelHideKeyHandler(SetIOPanelInVisible));
+                IOPanel.Invoke(new MethodInvoker(SetIOPanelInVisible));
                 MainThread.Resume();
             }
         }

@@ -1028,7 +1028,7 @@ namespace PABCSystem
     public static Text input;
     public static IOSystem CurrentIOSystem;
     public static bool IsConsoleApplication;
-    public static TerminateHandler ExecuteBeforeProcessTerminateIn__Mode;
+    public static System.Action<System.Exception> ExecuteBeforeProcessTerminateIn__Mode;
     public static int ExitCode;
     public static System.Text.Encoding DefaultEncoding;
     public static System.Collections.Generic.Dictionary<string, object> __CONFIG__;

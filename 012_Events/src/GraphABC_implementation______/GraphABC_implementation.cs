@@ -185,7 +185,7 @@ namespace GraphABC_implementation______
             readbuffer = inputBox.Text + Environment.NewLine;
             // The panel is hidden through Invoke so the form is changed on the thread that owns
             // it.
-            IOPanel.Invoke(new PanelHideAction(SetIOPanelInVisible));
+            IOPanel.Invoke(new System.Windows.Forms.MethodInvoker(SetIOPanelInVisible));
             MainThread.Resume();
         }
         
@@ -206,7 +206,7 @@ namespace GraphABC_implementation______
             if (e.KeyCode == System.Windows.Forms.Keys.Return)
             {
                 readbuffer = inputBox.Text + Environment.NewLine;
-                IOPanel.Invoke(new PanelHideKeyAction(SetIOPanelInVisible));
+                IOPanel.Invoke(new System.Windows.Forms.MethodInvoker(SetIOPanelInVisible));
                 MainThread.Resume();
             }
             
