@@ -976,11 +976,11 @@ namespace Core
     /// </summary>
     static TCore()
     {
-      GraphABC.GraphABC.OnMouseDown = new GraphABC.MouseDownCallback(SaveMouseData);
-      GraphABC.GraphABC.OnMouseUp = new GraphABC.MouseUpCallback(SaveMouseData);
-      GraphABC.GraphABC.OnMouseMove = new GraphABC.MouseMoveCallback(SaveMouseData);
-      GraphABC.GraphABC.OnKeyDown = new GraphABC.KeyDownCallback(KeyDown);
-      GraphABC.GraphABC.OnKeyUp = new GraphABC.KeyUpCallback(KeyUp);
+      GraphABC.GraphABC.OnMouseDown = SaveMouseData;
+      GraphABC.GraphABC.OnMouseUp = SaveMouseData;
+      GraphABC.GraphABC.OnMouseMove = SaveMouseData;
+      GraphABC.GraphABC.OnKeyDown = KeyDown;
+      GraphABC.GraphABC.OnKeyUp = KeyUp;
     }
     /// <summary>
     /// Endless loop, so it never returns. CurrentScene must be set before the first pass with a
